@@ -284,9 +284,10 @@ namespace WebFill
 		/// <summary>
 		/// 从数据库中中读取申请数据
 		/// </summary>
-		/// <param name="condition">查询条件</param>
+		/// <param name="condition">查询条件，每个值一个"?"</param>
+		/// <param name="values">按顺序对应条件中的"?"</param>
 		/// <returns>申请数据序列</returns>
-		public ArrayList GetRequestData(string condition)
+		public ArrayList GetRequestData(string condition, params object[] values)
 		{
 			if(!connected) return null;
 
@@ -306,12 +307,14 @@ namespace WebFill
 				cmd.CommandText = strCmd;
 				cmd.CommandType = CommandType.Text;
 				cmd.Connection = this.connection;
+				foreach(object value in values)
+					cmd.Parameters.AddWithValue("?", value);
 				DataSet ds = new DataSet("Request");
 				OleDbDataAdapter odda = new OleDbDataAdapter(cmd);
 				odda.Fill(ds, "RequestInfo");
 				if(ds==null) result = false;
 				DataTable dt = ds.Tables["RequestInfo"];
-				if(dt==null || dt.Rows.Count<=0)  result = false;
+				if(dt==null)  result = false;
 				if(result)
 				{
 					foreach(DataRow row in dt.Rows)

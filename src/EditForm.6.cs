@@ -153,6 +153,7 @@ namespace WebFill
 		}
 		private void miFileExit_Click(object sender, System.EventArgs e)
 		{
+			this.Close();
 		}
 		private void pagePersonalDetail_Click(object sender, System.EventArgs e)
 		{

@@ -16,7 +16,6 @@ namespace WebFill
 			set{ requestInfo = value; }
 		}
 
-		private System.Windows.Forms.TabControl tabControl;
 
 		/// <summary>
 		/// This is the backing field for FormData. It starts as null, so code that reads it before
@@ -45,7 +44,6 @@ namespace WebFill
 		private System.Windows.Forms.Label label15;
 		private System.Windows.Forms.Label label16;
 		private System.Windows.Forms.TextBox tbPassportExpire_day;
-		private System.Windows.Forms.TabPage pagePersonalInfo;
 		private System.Windows.Forms.TextBox tbPassportIssue_day;
 		private System.Windows.Forms.ComboBox cbPassportExpire_month;
 		private System.Windows.Forms.TextBox tbPassportExpire_year;
@@ -110,7 +108,6 @@ namespace WebFill
 		private System.Windows.Forms.Label label35;
 		private System.Windows.Forms.Label label36;
 		private System.Windows.Forms.ComboBox cbSpouseDOB_month;
-		private System.Windows.Forms.TabPage pagePersonalDetail;
 		private System.Windows.Forms.GroupBox groupBox18;
 		private System.Windows.Forms.Label label37;
 		private System.Windows.Forms.Label label38;
@@ -143,7 +140,6 @@ namespace WebFill
 		private System.Windows.Forms.GroupBox groupBox24;
 		private System.Windows.Forms.GroupBox groupBox25;
 		private System.Windows.Forms.GroupBox groupBox26;
-		private System.Windows.Forms.TabPage pageArrivalInfo;
 		private System.Windows.Forms.TextBox tbWhoWillPay;
 		private System.Windows.Forms.TextBox tbHowLong;
 
@@ -201,7 +197,6 @@ namespace WebFill
 		private System.Windows.Forms.GroupBox groupBox45;
 		private System.Windows.Forms.RadioButton rbBrotherSister_no;
 		private System.Windows.Forms.RadioButton rbBrotherSister_yes;
-		private System.Windows.Forms.TabPage pageVisaHistory;
 		private System.Windows.Forms.Label label85;
 		private System.Windows.Forms.Label label86;
 		private System.Windows.Forms.Label label87;
@@ -228,8 +223,6 @@ namespace WebFill
 		private System.Windows.Forms.RadioButton rbCustody_no;
 		private System.Windows.Forms.RadioButton rbDisease_yes;
 		private System.Windows.Forms.RadioButton rbDisease_no;
-		private System.Windows.Forms.TabPage pageLawInfo;
-		private System.Windows.Forms.TabPage pagePreparerInfo;
 		private System.Windows.Forms.Label label93;
 		private System.Windows.Forms.GroupBox groupBox55;
 		private System.Windows.Forms.RadioButton rbPreparer_yes;
@@ -240,37 +233,9 @@ namespace WebFill
 		private System.Windows.Forms.TextBox tbPreparerName;
 		private System.Windows.Forms.TextBox tbPreparerRelationship;
 		private System.Windows.Forms.TextBox tbPreparerAddress;
-		private System.Windows.Forms.MainMenu menuEditForm;
-		private System.Windows.Forms.MenuItem miFile;
-		private System.Windows.Forms.MenuItem miFileSave;
-		private System.Windows.Forms.MenuItem miFileExport;
-		private System.Windows.Forms.MenuItem miSeparator;
-		private System.Windows.Forms.MenuItem miFileExit;
-		private System.Windows.Forms.MenuItem miFileImport;
-		private System.Windows.Forms.MenuItem miTable;
-		private System.Windows.Forms.MenuItem miTableReset;
-		private System.Windows.Forms.MenuItem miTableValidate;
-		private System.Windows.Forms.MenuItem miTableSubmit;
-		private System.Windows.Forms.MenuItem miHelp;
-		private System.Windows.Forms.MenuItem miHelpContent;
-		private System.Windows.Forms.ToolBar toolBar;
 		private System.Windows.Forms.Label label97;
-		/// <summary>
-		/// This is the designer container that Dispose(bool) releases. Any component added to it is
-		/// disposed together with the form.
-		/// </summary>
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.TextBox tbSpouseDOB_year;
-		private System.Windows.Forms.ToolBarButton tbbSave;
-		private System.Windows.Forms.ToolBarButton tbbImport;
-		private System.Windows.Forms.ToolBarButton tbbExport;
-		private System.Windows.Forms.ToolBarButton tbbReset;
-		private System.Windows.Forms.ToolBarButton tbbValidate;
-		private System.Windows.Forms.ToolBarButton tbbSubmit;
 		private System.Windows.Forms.TextBox tbEmployerAddress;
-		private System.Windows.Forms.StatusBar statusBar;
-		private System.Windows.Forms.ToolBarButton tbbSetDefault;
-		private System.Windows.Forms.MenuItem miSetDefault;
 		private System.Windows.Forms.Label label42;
 		private System.Windows.Forms.Label label43;
 		private System.Windows.Forms.Label label44;
@@ -323,8 +288,6 @@ namespace WebFill
 		private System.Windows.Forms.TextBox tbWhereVisaText;
 		private System.Windows.Forms.RadioButton rbVisaIssuance_yes;
 		private System.Windows.Forms.RadioButton rbVisaIssuance_no;
-		private System.Windows.Forms.StatusBarPanel panelTableStatus;
-		private System.Windows.Forms.StatusBarPanel panelMain;
 
 
 		private System.Windows.Forms.GroupBox groupBox8;
@@ -358,7 +321,6 @@ namespace WebFill
 		private System.Windows.Forms.GroupBox groupBox3;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.ToolBarButton tbbSetTooltips;
 
 
 
@@ -380,8 +342,6 @@ namespace WebFill
 		/// This starts as false for every new EditForm instance, whatever openOrCreate is.
 		/// </summary>
 		private bool dirty = false;
-		private System.Windows.Forms.ImageList iconList;
-		private System.Windows.Forms.VScrollBar vScrollBar;
 		private System.Windows.Forms.GroupBox groupBox39;
 		private System.Windows.Forms.GroupBox groupBox40;
 		private System.Windows.Forms.GroupBox groupBox46;

@@ -323,7 +323,7 @@ namespace WebFill
 				Assembly asm = Assembly.GetExecutingAssembly();
 				savePath = asm.Location;
 				// The database file request.mdb must sit beside the executable.
-				int position = savePath.LastIndexOf(@"\");
+				int position = savePath.LastIndexOf(Path.DirectorySeparatorChar);
 				if(position <0)
 					savePath ="";
 				else
@@ -1533,9 +1533,9 @@ namespace WebFill
 			string targetDirectory="";
 			Assembly asm = Assembly.GetExecutingAssembly();
 			targetDirectory = asm.Location;
-			// If the executable path has no backslash the method stops, because the default PDF
+			// If the executable path has no directory separator the method stops, because the default PDF
 			// directory is derived from it.
-			int position = targetDirectory.LastIndexOf(@"\");
+			int position = targetDirectory.LastIndexOf(Path.DirectorySeparatorChar);
 			if(position < 0)
 			{
 				MessageBox.Show("当前的程序执行文件路径错误"+ targetDirectory);
@@ -1544,11 +1544,12 @@ namespace WebFill
 			targetDirectory = targetDirectory.Substring(0,position);
 			string dir =null;
 
-			// Defaults for an immediate submit: plan time is now, and the retry count and server
-			// address come from the current configuration.
+			// Defaults for an immediate submit: plan time is now, and the retry count and interval
+			// and server address come from the current configuration.
 			extask.ExecuteWay=TaskExecuteWay.Immediately; //立即提交
 			extask.PlanTime = DateTime.Now;
 			extask.RepeateCount = this.SystemConfigure.failRepeateCount;
+			extask.RepeateInterval = this.SystemConfigure.failRepeateInterval;
 			extask.ServerAddress = this.SystemConfigure.serverAddress;
 
 
@@ -1557,9 +1558,9 @@ namespace WebFill
 				dir = targetDirectory;
 			else
 			{
-				// A configured directory without ":\" is treated as relative to the executable
+				// A configured directory that is not rooted is treated as relative to the executable
 				// folder. For example, "pdf" becomes "<exe folder>\pdf".
-				if(dir.IndexOf(@":\") <0)
+				if(!Path.IsPathRooted(dir))
 					dir = targetDirectory +"\\" +dir;
 			}
 			extask.TargetDirectory = dir;
@@ -2097,14 +2098,14 @@ namespace WebFill
 			//程序的当前路径
 			Assembly asm = Assembly.GetExecutingAssembly();
 			string curPath = asm.Location;			
-			int position = curPath.LastIndexOf(@"\");
+			int position = curPath.LastIndexOf(Path.DirectorySeparatorChar);
 			if(position < 0)
 				curPath = "";
 			else
 				curPath = curPath.Substring(0,position);
 			string saveFileName =null;
-			// A path without ":\" is made relative to the executable folder.
-			if(filename.IndexOf(@":\") <0)
+			// A path that is not rooted is made relative to the executable folder.
+			if(!Path.IsPathRooted(filename))
 				filename = curPath +"\\"+ filename;
 			//判断一下添加.pdf
 			if(filename.Substring(filename.Length-4,4).Trim().ToLower()!=".pdf")
@@ -2291,7 +2292,7 @@ namespace WebFill
 		{
 			Assembly asm = Assembly.GetExecutingAssembly();
 			string savePath = asm.Location;
-			int position = savePath.LastIndexOf(@"\");
+			int position = savePath.LastIndexOf(Path.DirectorySeparatorChar);
 			if(position < 0)
 				savePath = "";
 			else
@@ -2772,11 +2773,11 @@ namespace WebFill
 				this.statusBar.Text = "目标文件路径出错： "+ path;
 				return;
 			}
-			if(path.IndexOf(":\\") <0)
+			if(!Path.IsPathRooted(path))
 			{
 				Assembly asm = Assembly.GetExecutingAssembly();
 				string curPath = asm.Location;
-				int position = curPath.LastIndexOf(@"\");
+				int position = curPath.LastIndexOf(Path.DirectorySeparatorChar);
 				if(position < 0)
 				{
 					this.statusBar.Text = "error :" + curPath ;
@@ -2880,7 +2881,7 @@ namespace WebFill
 			//得到task.list文件路径
 			Assembly asm = Assembly.GetExecutingAssembly();
 			string savePath = asm.Location;
-			int position = savePath.LastIndexOf(@"\");
+			int position = savePath.LastIndexOf(Path.DirectorySeparatorChar);
 			if(position <0)
 				savePath = "";
 			else
@@ -3158,7 +3159,7 @@ namespace WebFill
 			//得到应用程序的当前绝对路径
 			Assembly asm = Assembly.GetExecutingAssembly();
 			string sPath = asm.Location;
-			int index = sPath.LastIndexOf(@"\");
+			int index = sPath.LastIndexOf(Path.DirectorySeparatorChar);
 			if(index < 0)
 				sPath = "";
 			else
@@ -3276,7 +3277,7 @@ namespace WebFill
 		{
 			Assembly asm = Assembly.GetExecutingAssembly();
 			string curPath = asm.Location;			
-			int position = curPath.LastIndexOf(@"\");
+			int position = curPath.LastIndexOf(Path.DirectorySeparatorChar);
 			if(position <0)
 				curPath = "";
 			else

@@ -310,7 +310,7 @@ namespace WebFill
 			// Cancelling the condition dialog keeps the current list.
 			if(conditionForm.DialogResult == DialogResult.OK)
 			{
-				requestList = mainForm.dataServer.GetRequestData(conditionForm.Condition);
+				requestList = mainForm.dataServer.GetRequestData(conditionForm.Condition, conditionForm.Values);
 				InitRequestList();
 			}
 		}

@@ -643,7 +643,7 @@ namespace WebFill
 
 			#region 获得缺省目标路径
 			string exeFileName=Assembly.GetExecutingAssembly().Location;
-			int pos=exeFileName.LastIndexOf("\\");
+			int pos=exeFileName.LastIndexOf(Path.DirectorySeparatorChar);
 			if(pos<0)
 			{
 				MessageBox.Show("当前的程序执行文件路径错误"+exeFileName);
@@ -660,11 +660,11 @@ namespace WebFill
 			{
 				this.tbServerAddress.Text=mainForm.SystemConfigure.serverAddress;
 				targetDir=mainForm.SystemConfigure.targetDirectory;
-				// Text without ":\" counts as relative and is joined to the program folder, so
+				// Text that is not a rooted path counts as relative and is joined to the program folder, so
 				// "out" becomes C:\App\out.
 				if(targetDir==null || targetDir.Trim()=="")
 					targetDir=exeFileName;
-				else if(targetDir.IndexOf(":\\")<0)//非绝对路径
+				else if(!Path.IsPathRooted(targetDir))//非绝对路径
 					targetDir=exeFileName+"\\"+targetDir;
 				this.tbDirectory.Text=targetDir;
 				// The default file name is the task name, an underscore, today's date as
@@ -704,7 +704,7 @@ namespace WebFill
 				targetDir=task.TargetDirectory;
 				if(targetDir==null || targetDir.Trim()=="")
 					targetDir=exeFileName;
-				else if(targetDir.IndexOf(":\\")<0)//非绝对路径
+				else if(!Path.IsPathRooted(targetDir))//非绝对路径
 					targetDir=exeFileName+"\\"+targetDir;
 				this.tbDirectory.Text=targetDir;
 
@@ -776,6 +776,7 @@ namespace WebFill
 			string targetDir=task.TargetDirectory=this.tbDirectory.Text.Trim();//目标路径
 			task.TargetFileName=this.tbNewName.Text.Trim();//新名称
 			task.RepeateCount=(int)this.nudRepeateCount.Value;//失败重复次数
+			task.RepeateInterval=mainForm.SystemConfigure.failRepeateInterval;//失败重复间隔
 			#region 获得代理服务器地址及网络凭证
 			if(checkUserProxy.Checked)
 			{//使用代理
