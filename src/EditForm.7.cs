@@ -122,7 +122,7 @@ namespace WebFill
 				if(codes!=null)
 					box.SelectedIndex=Array.IndexOf(codes,value)+1;
 				else
-					box.SelectedIndex=Math.Max(0,box.Items.IndexOf(value));
+					box.SelectedIndex=(value==null)?0:Math.Max(0,box.Items.IndexOf(value));
 			}
 			else
 				control.Text=(value==null)?"":(string)value;
