@@ -152,6 +152,16 @@ namespace WebFill
 		private void ShowFormData()
 		{
 			MoveFormData(true);
+			// The rules, as the answers shown call for them
+			rbVisaDenial_no_CheckedChanged(null,EventArgs.Empty);
+			rbVisaIssuance_no_CheckedChanged(null,EventArgs.Empty);
+			rbBeenInUS_no_CheckedChanged(null,EventArgs.Empty);
+			rbIntentToWork_no_CheckedChanged(null,EventArgs.Empty);
+			rbSchool_no_CheckedChanged(null,EventArgs.Empty);
+			rbPreparer_no_CheckedChanged(null,EventArgs.Empty);
+			rbVisaPetition_no_CheckedChanged(null,EventArgs.Empty);
+			MarritalStatusChanged(null,EventArgs.Empty);
+			FamilyInUSChanged(null,EventArgs.Empty);
 			panelTableStatus.Text=(requestInfo.personalInfo.fStatus==0)?"未完成":"已完成";
 			dirty=false;
 		}

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,12 +34,13 @@ namespace WebFill.Tests
 				using (SqliteCommand command = new SqliteCommand(File.ReadAllText(Path.Combine(Folder, "schema.sql")), connection))
 					command.ExecuteNonQuery();
 			}
+			File.Delete(Path.Combine(Folder, "local", "default.request"));
 			LoginForm.line = false;
 		}
 
 		public virtual void Dispose()
 		{
-			foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+			foreach (Form form in new ArrayList(Application.OpenForms))
 				form.Dispose();
 			File.WriteAllText(ConfigFile, shippedConfig);
 		}
@@ -51,6 +54,29 @@ namespace WebFill.Tests
 			main.Show();
 			Application.DoEvents();
 			return main;
+		}
+
+		/// <summary>
+		/// Runs the action, answering each message box that it shows; returns their texts.
+		/// </summary>
+		protected static List<string> Answering(DialogResult answer, Action action)
+		{
+			List<string> texts = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += delegate
+			{
+				foreach (Form form in new ArrayList(Application.OpenForms))
+				{
+					if (form.GetType().Name != "MessageBoxForm")
+						continue;
+					texts.Add((string)Field(form, "msgbox_text"));
+					form.DialogResult = answer;
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Dispose(); }
+			return texts;
 		}
 
 		protected static T Find<T>(Control parent, string name) where T : Control
