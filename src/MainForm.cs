@@ -2374,7 +2374,6 @@ namespace WebFill
 			{
 				runningTasks.Remove(task);
 				finishedTasks.Add(task);
-				this.taskTree.SelectedNode=this.taskTree.Nodes[0].Nodes[4];
 
 				
 				ArrayList tasks = this.dataServer.GetRequestData(null);
@@ -2391,6 +2390,8 @@ namespace WebFill
 						break;
 					}
 				}
+				// Selected once the record reads 4, so that the list and the counts show it
+				this.taskTree.SelectedNode=this.taskTree.Nodes[0].Nodes[4];
 				string taskLog="任务【"+task.ID.ToString()+"】护照号码【"+task.PassportNumber+"】姓名【"+task.Name+"】";
 				this.writeLogDelegate("" +taskLog +"完成");
 				this.DoAfterTaskFinished();

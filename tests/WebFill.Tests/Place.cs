@@ -57,25 +57,33 @@ namespace WebFill.Tests
 		}
 
 		/// <summary>
-		/// Runs the action, answering each message box that it shows; returns their texts.
+		/// Runs the action, answering each form of the given type that it opens.
 		/// </summary>
-		protected static List<string> Answering(DialogResult answer, Action action)
+		protected static void Answering(string formType, Action<Form> answer, Action action)
 		{
-			List<string> texts = new List<string>();
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate
 			{
 				foreach (Form form in new ArrayList(Application.OpenForms))
-				{
-					if (form.GetType().Name != "MessageBoxForm")
-						continue;
-					texts.Add((string)Field(form, "msgbox_text"));
-					form.DialogResult = answer;
-				}
+					if (form.GetType().Name == formType && form.Visible)
+						answer(form);
 			};
 			timer.Start();
 			try { action(); }
 			finally { timer.Dispose(); }
+		}
+
+		/// <summary>
+		/// Runs the action, answering each message box that it shows; returns their texts.
+		/// </summary>
+		protected static List<string> Answering(DialogResult result, Action action)
+		{
+			List<string> texts = new List<string>();
+			Answering("MessageBoxForm", form =>
+			{
+				texts.Add((string)Field(form, "msgbox_text"));
+				form.DialogResult = result;
+			}, action);
 			return texts;
 		}
 

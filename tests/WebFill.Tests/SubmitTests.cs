@@ -1,0 +1,155 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using WebFill.RequestData;
+using Xunit;
+
+namespace WebFill.Tests
+{
+	/// <summary>
+	/// Submitting, behind the licence check: each test logs in as the licence service would have
+	/// let it, and talks to the form-server stand-in on this machine.
+	/// </summary>
+	public class SubmitTests : Place
+	{
+		private const string Server = "http://127.0.0.1:18156/";
+		private readonly FormServer.FormServer server = new FormServer.FormServer(Server);
+		private readonly MainForm main;
+
+		public SubmitTests()
+		{
+			LoginForm.line = true;
+			LoginForm.usernum = 100;
+			LoginForm.wholenum = 0;
+			LoginForm.alernum = 0;
+			LoginForm.serverInt = 1000;
+			server.Start();
+			main = StartMainForm();
+			main.SystemConfigure.serverAddress = Server + "ds156.asp";
+			Directory.CreateDirectory(Path.Combine(Folder, "pdf"));
+			foreach (string file in Directory.GetFiles(Path.Combine(Folder, "pdf")))
+				File.Delete(file);
+		}
+
+		public override void Dispose()
+		{
+			foreach (TaskInfo task in (ArrayList)Field(main, "runningTasks"))
+				task.Close();
+			server.Stop();
+			base.Dispose();
+		}
+
+		private RequestInfo Save(string surname, string passport, int status)
+		{
+			RequestInfo request = new RequestInfo();
+			request.personalInfo.fSurname = surname;
+			request.personalInfo.fGivenName = "MING";
+			request.personalInfo.fPassportNumber = passport;
+			request.personalInfo.fStatus = status;
+			Assert.True(main.dataServer.AddRequestData(request));
+			return request;
+		}
+
+		private int Status(long id)
+		{
+			foreach (RequestInfo request in main.dataServer.GetRequestData(null))
+				if (request.personalInfo.id == id)
+					return request.personalInfo.fStatus;
+			return -1;
+		}
+
+		/// <summary>
+		/// Shows the folder of the given list type and selects the form in it.
+		/// </summary>
+		private void Select(int type, long id)
+		{
+			main.InitTaskList(type);
+			foreach (ListViewItem item in Find<ListView>(main, "taskList").Items)
+				item.Selected = item.Text == id.ToString();
+		}
+
+		private static void WaitFor(Func<bool> done, int seconds)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			Assert.True(done());
+		}
+
+		private void SubmitNow(long id)
+		{
+			Select(2, id);
+			main.GetType().GetField("istaskstart", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
+			Call(main, "OnTaskStart");
+		}
+
+		[Fact]
+		public void SubmittingNowSavesTheServersPdfAndFilesTheFormAsSubmitted()
+		{
+			RequestInfo form = Save("LI", "G1001", 1);
+			SubmitNow(form.personalInfo.id);
+			string pdf = Path.Combine(Folder, "pdf", "LI.MING_" + DateTime.Now.ToString("yyyy-MM-dd") + ".pdf");
+			WaitFor(() => Status(form.personalInfo.id) == 4, 60);
+			string text = File.ReadAllText(pdf);
+			Assert.StartsWith("%PDF-1.4", text);
+			Assert.Contains("(fPassportNumber: G1001) Tj", text);
+			Assert.Equal(1, LoginForm.wholenum);
+			Assert.Equal("已递交(1)", Find<TreeView>(main, "taskTree").Nodes[0].Nodes[4].Text);
+		}
+
+		[Fact]
+		public void AnErrorPageIsSavedAsText()
+		{
+			RequestInfo form = Save("WANG", "", 1);
+			SubmitNow(form.personalInfo.id);
+			WaitFor(() => Status(form.personalInfo.id) == 4, 60);
+			string page = File.ReadAllText(Path.Combine(Folder, "pdf", "WANG.MING_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt"));
+			Assert.Contains("passport number", page);
+		}
+
+		[Fact]
+		public void AFailedPostIsRetriedAfterTheConfiguredIntervalThenErrored()
+		{
+			main.SystemConfigure.serverAddress = "http://127.0.0.1:18157/ds156.asp";
+			main.SystemConfigure.failRepeateCount = 1;
+			main.SystemConfigure.failRepeateInterval = 1;
+			RequestInfo form = Save("ZHAO", "G3003", 1);
+			DateTime start = DateTime.Now;
+			SubmitNow(form.personalInfo.id);
+			TaskInfo task = (TaskInfo)((ArrayList)Field(main, "runningTasks"))[0];
+			WaitFor(() => !task.Started, 60);
+			// Two posts, with the configured second between them rather than the task's own five
+			Assert.InRange(DateTime.Now - start, TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(5));
+			Assert.Equal(TaskStatus.Errored, task.Status);
+			List<string> details = new List<string>();
+			foreach (DetailInfo detail in task.InfoList)
+				details.Add(detail.detail);
+			Assert.Contains("1秒钟之后尝试第1次重复提交", details);
+			Assert.Contains("1次重试均未能成功，任务终止", details);
+			Assert.Equal(3, Status(form.personalInfo.id));
+		}
+
+		[Fact]
+		public void APostBeyondTheUsesBoughtIsRefused()
+		{
+			LoginForm.usernum = 0;
+			main.SystemConfigure.failRepeateCount = 0;
+			RequestInfo form = Save("QIAN", "G4004", 1);
+			TaskInfo task = null;
+			List<string> said = Answering(DialogResult.OK, () =>
+			{
+				SubmitNow(form.personalInfo.id);
+				task = (TaskInfo)((ArrayList)Field(main, "runningTasks"))[0];
+				WaitFor(() => !task.Started, 30);
+			});
+			Assert.Equal(new[] { "您的使用次数已到，请来我公司更新您的使用次数！" }, said);
+			Assert.Equal(TaskStatus.Errored, task.Status);
+			Assert.Equal(0, LoginForm.wholenum);
+		}
+	}
+}
