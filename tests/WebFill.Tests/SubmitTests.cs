@@ -151,5 +151,71 @@ namespace WebFill.Tests
 			Assert.Equal(TaskStatus.Errored, task.Status);
 			Assert.Equal(0, LoginForm.wholenum);
 		}
+
+		/// <summary>
+		/// 计划递交 of a form, answering the task property dialog with the given way.
+		/// </summary>
+		private TaskInfo Plan(long id, string way)
+		{
+			Select(2, id);
+			Answering("TaskPropertyForm", dialog =>
+			{
+				Find<RadioButton>(dialog, way).Checked = true;
+				Call(dialog, "btnOK_Click", null, EventArgs.Empty);
+			}, () => Call(main, "menuItem2_Click_1", null, EventArgs.Empty));
+			return (TaskInfo)((ArrayList)Field(main, "runningTasks"))[0];
+		}
+
+		[Fact]
+		public void APlannedFormIsStartedByTheTimerWhenItsTimeComes()
+		{
+			RequestInfo form = Save("SUN", "G5005", 1);
+			TaskInfo task = Plan(form.personalInfo.id, "rbExecute_Plan");
+			Assert.Equal(TaskExecuteWay.Plan, task.ExecuteWay);
+			Assert.Equal(2, Status(form.personalInfo.id));
+			Assert.False(task.Started);
+
+			task.PlanTime = DateTime.Now.AddMinutes(1);
+			Call(main, "timerAutoRun_Tick", null, EventArgs.Empty);
+			Assert.False(task.Started);
+
+			task.PlanTime = DateTime.Now;
+			Call(main, "timerAutoRun_Tick", null, EventArgs.Empty);
+			WaitFor(() => Status(form.personalInfo.id) == 4, 60);
+			Assert.True(File.Exists(Path.Combine(Folder, "pdf", "SUN.MING_" + DateTime.Now.ToString("yyyy-MM-dd") + ".pdf")));
+		}
+
+		[Fact]
+		public void UnfinishedTasksAreKeptInTheTaskListAcrossARestart()
+		{
+			RequestInfo form = Save("ZHOU", "G6006", 1);
+			TaskInfo task = Plan(form.personalInfo.id, "rbExecute_Mannually");
+			main.Close();
+
+			MainForm next = StartMainForm();
+			ArrayList tasks = (ArrayList)Field(next, "runningTasks");
+			Assert.Single(tasks);
+			TaskInfo read = (TaskInfo)tasks[0];
+			Assert.Equal(form.personalInfo.id, read.ID);
+			Assert.Equal("G6006", read.PassportNumber);
+			Assert.Equal("ZHOU.MING", read.Name);
+			Assert.Equal(task.PostData, read.PostData);
+			Assert.Equal(task.TargetFileName, read.TargetFileName);
+			Assert.Equal(task.RepeateCount, read.RepeateCount);
+		}
+
+		[Fact]
+		public void RepairCutsADamagedTaskListAfterItsLastWholeTask()
+		{
+			Directory.SetCurrentDirectory(Folder);
+			File.WriteAllText(TaskListFile, "<?xml version=\"1.0\"?>\n<taskList>\n<task><id>7</id><name>LI.MING</name><status>Stopped</status></task>\n<task><id>8</id><na");
+			Assert.Equal(new[] { "修复Task文件成功" }, Answering(DialogResult.OK, () => Call(main, "ModTask")));
+			string backup = Path.Combine(Folder, "local", "task" + DateTime.Today.Year + "_" + DateTime.Today.Month + "_" + DateTime.Today.Day + ".bak");
+			Assert.EndsWith("<na", File.ReadAllText(backup));
+			Assert.True((bool)Call(main, "LoadTaskList"));
+			ArrayList tasks = (ArrayList)Field(main, "runningTasks");
+			Assert.Single(tasks);
+			Assert.Equal(7, ((TaskInfo)tasks[0]).ID);
+		}
 	}
 }
