@@ -1102,6 +1102,7 @@ namespace WebFill
 		{
 			Mutex mutexMutual = null;
 			bool createdNew =false;
+			FileStream instanceLock = null;
 			LoginForm loginform= new LoginForm();
 			try
 			{
@@ -1110,6 +1111,17 @@ namespace WebFill
 				// createdNew ends up true only when the wait fails. In that case another instance
 				// holds the mutex and the "already started" message is shown instead of the login.
 				createdNew = ! mutexMutual.WaitOne(50,false);
+				// Mono's named mutexes are not seen by other processes: there a lock on a file
+				// tells that another instance runs.
+				instanceLock = new FileStream(Path.Combine(Path.GetTempPath(),"Client001.lock"),FileMode.OpenOrCreate,FileAccess.ReadWrite,FileShare.ReadWrite);
+				try
+				{
+					instanceLock.Lock(0,1);
+				}
+				catch(IOException)
+				{
+					createdNew = true;
+				}
 			}
 			catch(Exception e)
 			{
