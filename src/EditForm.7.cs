@@ -432,6 +432,7 @@ namespace WebFill
 			dialog.Text="设置第"+(hintIndex+1)+"项的提示";
 			dialog.ClientSize=new System.Drawing.Size(320,64);
 			dialog.FormBorderStyle=FormBorderStyle.FixedDialog;
+			dialog.StartPosition=FormStartPosition.CenterParent;
 			text.SetBounds(8,8,304,21);
 			text.Text=tooltips[hintIndex];
 			ok.SetBounds(240,36,72,23);

@@ -183,6 +183,7 @@ namespace WebFill.Tests
 			Type(editor, "tbNatID", "110101198503150011");
 			Assert.Equal(new[] { "表单已填写完整" }, Answering(DialogResult.OK, () => Call(editor, "OnValidate")));
 			Assert.Equal("已完成", ((StatusBarPanel)Field(editor, "panelTableStatus")).Text);
+			Assert.Equal(new[] { "脱线工作时不能递交表单，请先上线" }, Answering(DialogResult.OK, () => Call(editor, "OnSubmit")));
 		}
 
 		[Fact]

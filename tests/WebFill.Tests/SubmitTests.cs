@@ -217,5 +217,39 @@ namespace WebFill.Tests
 			Assert.Single(tasks);
 			Assert.Equal(7, ((TaskInfo)tasks[0]).ID);
 		}
+
+		[Fact]
+		public void ADraftIsRefusedAndADeletedFormIsDeletedForGoodOnlyWhenConfirmed()
+		{
+			RequestInfo draft = Save("HE", "G7007", 0);
+			Select(1, draft.personalInfo.id);
+			main.GetType().GetField("istaskstart", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
+			Assert.Equal(new[] { "文件为草稿状态,不可以直接递交！" }, Answering(DialogResult.OK, () => Call(main, "OnTaskStart")));
+			Assert.Empty((ArrayList)Field(main, "runningTasks"));
+
+			Call(main, "OnTaskDelete");
+			Assert.Equal(5, Status(draft.personalInfo.id));
+			Select(6, draft.personalInfo.id);
+			Assert.Equal(new[] { "是否要从本地数据库中永久删除选中的表单记录？" }, Answering(DialogResult.Cancel, () => Call(main, "OnTaskDelete")));
+			Assert.Equal(5, Status(draft.personalInfo.id));
+			Select(6, draft.personalInfo.id);
+			Answering(DialogResult.OK, () => Call(main, "OnTaskDelete"));
+			Assert.Equal(-1, Status(draft.personalInfo.id));
+		}
+
+		[Fact]
+		public void StoppingATaskEndsItsRetries()
+		{
+			main.SystemConfigure.serverAddress = "http://127.0.0.1:18157/ds156.asp";
+			main.SystemConfigure.failRepeateInterval = 30;
+			RequestInfo form = Save("MA", "G8008", 1);
+			SubmitNow(form.personalInfo.id);
+			TaskInfo task = (TaskInfo)((ArrayList)Field(main, "runningTasks"))[0];
+			WaitFor(() => task.CurRepeateCount == 1, 30);
+			Select(4, form.personalInfo.id);
+			Call(main, "OnTaskStop");
+			Assert.False(task.Started);
+			Assert.Equal(TaskStatus.Stopped, task.Status);
+		}
 	}
 }
