@@ -1140,6 +1140,8 @@ namespace WebFill
 			else
 				MessageBox.Show("应用程序已经启动！");
 			mutexMutual.Close();
+			if(instanceLock!=null)
+				instanceLock.Close();
 		}
 
 		private void RecursivelyFormatForWinXP(Control control)
