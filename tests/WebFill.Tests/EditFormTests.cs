@@ -165,6 +165,22 @@ namespace WebFill.Tests
 		}
 
 		[Fact]
+		public void ResetClearsTheFormOnlyWhenConfirmedAndKeepsItsRecord()
+		{
+			EditForm editor = Open(null);
+			FillComplete(editor, "QIAN", "G4004");
+			Assert.True((bool)Call(editor, "OnSave"));
+			Answering(DialogResult.No, () => Call(editor, "OnReset"));
+			Assert.Equal("QIAN", Find<TextBox>(editor, "tbSurname").Text);
+			Answering(DialogResult.Yes, () => Call(editor, "OnReset"));
+			Assert.Equal("", Find<TextBox>(editor, "tbSurname").Text);
+			Assert.Equal(0, Find<ComboBox>(editor, "cbDOB_month").SelectedIndex);
+			Assert.True((bool)Call(editor, "OnSave"));
+			Assert.Single(main.dataServer.GetRequestData(null));
+			Assert.Equal("", Stored(editor.FormData.personalInfo.id).personalInfo.fSurname);
+		}
+
+		[Fact]
 		public void ValidationNamesTheFirstFault()
 		{
 			EditForm editor = Open(null);
