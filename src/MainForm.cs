@@ -2593,7 +2593,7 @@ namespace WebFill
 				// The pdf folder is taken from the current working directory, not the executable
 				// folder, and is opened in Internet Explorer.
 				string filePath=System.IO.Directory.GetCurrentDirectory();
-				filePath+=@"\pdf";
+				filePath+=System.IO.Path.DirectorySeparatorChar+"pdf";
 				if(filePath==null)return;
 				System.Diagnostics.Process.Start("IExplore.exe",filePath);	//打开pdf收件箱
 				item.SubItems[1].Text="\"pdf收件箱\"中可以打开您的pdf文件所在目录，您可以直接点击pdf文件打开";

@@ -21,6 +21,17 @@ namespace WebFill.Tests
 		}
 
 		[Fact]
+		public void ThePdfInboxOpensThePdfFolderInTheBrowser()
+		{
+			string browser = System.IO.Path.GetFullPath(System.IO.Path.Combine(Folder, "..", "..", "..", "..", "..", "stubs", "bin"));
+			System.Environment.SetEnvironmentVariable("PATH", browser + System.IO.Path.PathSeparator + System.Environment.GetEnvironmentVariable("PATH"));
+			MainForm main = StartMainForm();
+			TreeView tree = Find<TreeView>(main, "taskTree");
+			tree.SelectedNode = tree.Nodes[0].Nodes[6];
+			Assert.Equal("\"pdf收件箱\"中可以打开您的pdf文件所在目录，您可以直接点击pdf文件打开", Find<ListView>(main, "detailList").Items[0].SubItems[1].Text);
+		}
+
+		[Fact]
 		public void LoginIsRefusedByTheLicenceService()
 		{
 			LoginForm login = new LoginForm();
