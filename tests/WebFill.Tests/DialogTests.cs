@@ -60,6 +60,61 @@ namespace WebFill.Tests
 			Assert.NotEqual(DialogResult.OK, none.DialogResult);
 		}
 
+		/// <summary>
+		/// Shows every stored form in a new query window and selects the row of the given surname.
+		/// </summary>
+		private static QueryForm Query(MainForm main, string surname)
+		{
+			QueryForm query = new QueryForm(main);
+			query.Show();
+			Press(query, 2);
+			foreach (ListViewItem item in Find<ListView>(query, "RequestList").Items)
+				item.Selected = item.SubItems[2].Text.StartsWith(surname + ".");
+			return query;
+		}
+
+		private static void Press(QueryForm query, int button)
+		{
+			ToolBar bar = (ToolBar)Field(query, "toolBar");
+			Call(query, "toolBar_ButtonClick", bar, new ToolBarButtonClickEventArgs(bar.Buttons[button]));
+		}
+
+		private static EditForm Editor()
+		{
+			foreach (Form form in Application.OpenForms)
+				if (form is EditForm)
+					return (EditForm)form;
+			return null;
+		}
+
+		[Fact]
+		public void TheQueryWindowListsOpensCopiesAndDeletesStoredForms()
+		{
+			MainForm main = StartMainForm();
+			Add(main, "LI", "MING", "E1", "ACME");
+			Add(main, "WANG", "FANG", "E2", "BETA");
+			Assert.Equal(2, Find<ListView>(Query(main, "LI"), "RequestList").Items.Count);
+
+			QueryForm query = Query(main, "WANG");
+			Press(query, 0);
+			Assert.True(query.IsDisposed);
+			Assert.Equal("WANG", Editor().FormData.personalInfo.fSurname);
+			Editor().Dispose();
+
+			Press(Query(main, "WANG"), 1);
+			EditForm copy = Editor();
+			Assert.Equal("E2", Find<TextBox>(copy, "tbPassportNum").Text);
+			Assert.True((bool)Call(copy, "OnSave"));
+			Assert.Equal(3, main.dataServer.GetRequestData(null).Count);
+
+			query = Query(main, "LI");
+			Assert.Equal(new[] { "是否要从本地数据库中永久删除选中的表单记录？" }, Answering(DialogResult.Cancel, () => Press(query, 4)));
+			Assert.Equal(3, main.dataServer.GetRequestData(null).Count);
+			Answering(DialogResult.OK, () => Press(query, 4));
+			Assert.Equal("WANG;WANG;", Surnames(main.dataServer.GetRequestData(null)));
+			Assert.Equal(2, Find<ListView>(query, "RequestList").Items.Count);
+		}
+
 		[Fact]
 		public void OptionsAreWrittenToTheConfigurationAndReadBackAtTheNextStart()
 		{

@@ -181,6 +181,44 @@ namespace WebFill.Tests
 		}
 
 		[Fact]
+		public void AHoveredGroupShowsItsHintAndSetHintStoresItForTheNextStart()
+		{
+			EditForm editor = Open(null);
+			Assert.Equal(new[] { "请先把鼠标停在要设置提示的项目上" }, Answering(DialogResult.OK, () => Call(editor, "OnSetTooltip")));
+
+			Call(Find<GroupBox>(editor, "groupBox5"), "OnMouseHover", System.EventArgs.Empty);
+			StatusBarPanel status = (StatusBarPanel)Field(editor, "panelMain");
+			Assert.Equal(main.SystemConfigure.tooltips[4], status.Text);
+			Answering("Form", dialog =>
+			{
+				dialog.Controls[0].Text = "PASSPORT; AS PRINTED";
+				dialog.DialogResult = DialogResult.OK;
+			}, () => Call(editor, "OnSetTooltip"));
+			Assert.Equal("PASSPORT, AS PRINTED", status.Text);
+
+			string[] read = new MainForm().GetTooltips();
+			Assert.Equal("PASSPORT, AS PRINTED", read[4]);
+			Assert.Equal(main.SystemConfigure.tooltips[3], read[3]);
+		}
+
+		[Fact]
+		public void SubmitOnlineSavesTheFormAndPlansItThroughTheTaskDialog()
+		{
+			LoginForm.line = true;
+			EditForm editor = Open(null);
+			FillComplete(editor, "ZHENG", "G5005");
+			Answering("TaskPropertyForm", dialog =>
+			{
+				Find<RadioButton>(dialog, "rbExecute_Plan").Checked = true;
+				Call(dialog, "btnOK_Click", null, System.EventArgs.Empty);
+			}, () => Call(editor, "OnSubmit"));
+			long id = editor.FormData.personalInfo.id;
+			Assert.Equal(2, Stored(id).personalInfo.fStatus);
+			Assert.Equal(id.ToString(), Find<ListView>(main, "taskList").Items[0].Text);
+			Assert.Equal("递交计划(1)", TreeFolder(2));
+		}
+
+		[Fact]
 		public void ValidationNamesTheFirstFault()
 		{
 			EditForm editor = Open(null);

@@ -102,6 +102,35 @@ namespace WebFill.Tests
 			Assert.Equal("已递交(1)", Find<TreeView>(main, "taskTree").Nodes[0].Nodes[4].Text);
 		}
 
+		private void Menu(string item)
+		{
+			((MenuItem)Field(main, item)).PerformClick();
+		}
+
+		[Fact]
+		public void ShutdownAfterTheLastTaskFollowsOnlyAnOkOfTheCountdown()
+		{
+			Menu("miTaskShutdownAfterFinished");
+			TextWriter console = Console.Out;
+			StringWriter said = new StringWriter();
+			Console.SetOut(said);
+			try
+			{
+				foreach (string button in new[] { "btnOK", "btnCancel" })
+				{
+					RequestInfo form = Save(button, "G9009", 1);
+					int countdowns = 0;
+					Answering("InfoForm", info => { countdowns++; Find<Button>(info, button).PerformClick(); }, () =>
+					{
+						SubmitNow(form.personalInfo.id);
+						WaitFor(() => Status(form.personalInfo.id) == 4 && countdowns > 0, 60);
+					});
+					Assert.Equal(1, said.ToString().Split(new[] { "ShutDownWindows(1)" }, StringSplitOptions.None).Length - 1);
+				}
+			}
+			finally { Console.SetOut(console); }
+		}
+
 		[Fact]
 		public void AnErrorPageIsSavedAsText()
 		{
@@ -202,6 +231,42 @@ namespace WebFill.Tests
 			Assert.Equal(task.PostData, read.PostData);
 			Assert.Equal(task.TargetFileName, read.TargetFileName);
 			Assert.Equal(task.RepeateCount, read.RepeateCount);
+		}
+
+		[Fact]
+		public void StopAllStopsEveryRunningTaskAndLeavesItsFormInTheSendingBox()
+		{
+			main.SystemConfigure.serverAddress = "http://127.0.0.1:18157/ds156.asp";
+			main.SystemConfigure.failRepeateInterval = 30;
+			RequestInfo first = Save("XU", "G1010", 1), second = Save("HU", "G1111", 1);
+			SubmitNow(first.personalInfo.id);
+			SubmitNow(second.personalInfo.id);
+			ArrayList tasks = new ArrayList((ArrayList)Field(main, "runningTasks"));
+			Assert.Equal(2, tasks.Count);
+			foreach (TaskInfo task in tasks)
+				WaitFor(() => task.CurRepeateCount == 1, 30);
+			Menu("miTaskStopAll");
+			foreach (TaskInfo task in tasks)
+			{
+				Assert.False(task.Started);
+				Assert.Equal(TaskStatus.Stopped, task.Status);
+				Assert.Equal(3, Status(task.ID));
+			}
+		}
+
+		[Fact]
+		public void ExitReportsTheUsesAndWritesTheUnfinishedTasksToTheTaskList()
+		{
+			RequestInfo sent = Save("LIN", "G1212", 1), kept = Save("GAO", "G1313", 1);
+			SubmitNow(sent.personalInfo.id);
+			WaitFor(() => Status(sent.personalInfo.id) == 4, 60);
+			Assert.True(TaskInfo.snum > 0);
+			Plan(kept.personalInfo.id, "rbExecute_Mannually");
+			Menu("miFileExit");
+			Assert.True(main.IsDisposed);
+			string list = File.ReadAllText(TaskListFile);
+			Assert.Contains("<id>" + kept.personalInfo.id + "</id>", list);
+			Assert.DoesNotContain("<id>" + sent.personalInfo.id + "</id>", list);
 		}
 
 		[Fact]
