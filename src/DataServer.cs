@@ -139,7 +139,7 @@ namespace WebFill
 					if(cmd.ExecuteNonQuery()<1) result = false;
 					if(!result) return false;
 					OleDbDataAdapter myAdapterInfo = new OleDbDataAdapter();
-					myAdapterInfo.SelectCommand = new OleDbCommand("SELECT TOP 1 ID FROM PersonalInfo ORDER BY ID DESC",this.connection);
+					myAdapterInfo.SelectCommand = new OleDbCommand("SELECT @@IDENTITY AS ID",this.connection);
 					DataSet myDatasetInfo = new DataSet("Request");
 					myAdapterInfo.Fill(myDatasetInfo, "PersonalInfo");  
 					if(myDatasetInfo==null) return false;

@@ -2,7 +2,8 @@
 // implemented and no Jet engine runs here, so these classes, compiled into the program, take the
 // place of System.Data's and hand the work to SQLite through Mono.Data.Sqlite. What Jet does and
 // SQLite does not, they do: the Data Source of a Jet connection string names the database file,
-// "SELECT TOP n" becomes a LIMIT, and a column name that several tables of a result share is
+// "SELECT TOP n" becomes a LIMIT, @@IDENTITY (the last number this connection inserted) becomes
+// last_insert_rowid(), and a column name that several tables of a result share is
 // named Table.Column, as Jet names it.
 using System.Collections;
 using System.IO;
@@ -77,6 +78,7 @@ namespace System.Data.OleDb
 			Match top = Regex.Match(text, @"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
 			if (top.Success)
 				text = top.Groups[1].Value + text.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
+			text = text.Replace("@@IDENTITY", "last_insert_rowid()");
 			SqliteCommand command = new SqliteCommand(text, Connection.Sqlite);
 			foreach (object value in Parameters.Values)
 				command.Parameters.Add(new SqliteParameter { Value = value });

@@ -1,4 +1,6 @@
 using System.Collections;
+using System.IO;
+using Mono.Data.Sqlite;
 using WebFill.RequestData;
 using Xunit;
 
@@ -60,6 +62,21 @@ namespace WebFill.Tests
 			Assert.Single(all);
 			Assert.Equal("WANG", ((RequestInfo)all[0]).personalInfo.fSurname);
 			Assert.False(data.RemoveRequestData(first.personalInfo.id));
+
+			// Another client's form, stored right after this one's (here by a trigger), leaves
+			// this form's sections under its own number
+			using (SqliteConnection other = new SqliteConnection("Data Source=" + Path.Combine(Folder, "request.mdb") + ";Version=3"))
+			{
+				other.Open();
+				using (SqliteCommand command = new SqliteCommand("CREATE TRIGGER other AFTER INSERT ON PersonalInfo WHEN NEW.fSurname = 'ZHAO' BEGIN INSERT INTO PersonalInfo (fSurname) VALUES ('OTHER'); END", other))
+					command.ExecuteNonQuery();
+			}
+			RequestInfo third = Form("ZHAO", "G1003", "GAMMA");
+			Assert.True(data.AddRequestData(third));
+			all = data.GetRequestData("PersonalInfo.fSurname = ?", "ZHAO");
+			Assert.Single(all);
+			Assert.Equal(third.personalInfo.id, ((RequestInfo)all[0]).personalInfo.id);
+			Assert.Equal("GAMMA", ((RequestInfo)all[0]).personalDetail.fEmployer);
 		}
 	}
 }
