@@ -1858,6 +1858,7 @@ namespace WebFill
 
 		private void miTaskStart_Click(object sender, System.EventArgs e)
 		{
+			this.istaskstart = true;
 			this.OnTaskStart();
 		}
 

@@ -100,6 +100,15 @@ namespace WebFill.Tests
 			Assert.Contains("(fPassportNumber: G1001) Tj", text);
 			Assert.Equal(1, LoginForm.wholenum);
 			Assert.Equal("已递交(1)", Find<TreeView>(main, "taskTree").Nodes[0].Nodes[4].Text);
+
+			// A form planned for a manual start is submitted at once from the task menu
+			RequestInfo planned = Save("ZHANG", "G2002", 1);
+			Plan(planned.personalInfo.id, "rbExecute_Mannually");
+			Select(4, planned.personalInfo.id);
+			int dialogs = 0;
+			Answering("TaskPropertyForm", dialog => { dialogs++; dialog.Close(); }, () => Menu("miTaskStart"));
+			Assert.Equal(0, dialogs);
+			WaitFor(() => Status(planned.personalInfo.id) == 4, 60);
 		}
 
 		private void Menu(string item)
