@@ -51,9 +51,9 @@ namespace WebFill.RequestData
 						// "&name=".
 						if(s!=null)
 						{
-							// Values go in as they stand. Only spaces are later turned into '+' by
-							// RequestInfo.GetSubmitData.
-							getdata+="&"+f.Name+"="+s;
+							// Values are form-encoded in the code page the post is sent in, so '&',
+							// '=' and '+' stay part of the value.
+							getdata+="&"+f.Name+"="+System.Web.HttpUtility.UrlEncode(s,System.Text.Encoding.Default);
 						}// it's a string
 					}
 					else
@@ -545,7 +545,7 @@ namespace WebFill.RequestData
 			getdata+=visaHistory.GetSubmitData();
 			getdata+=otherInfo.GetSubmitData();
 			getdata+="&Continue=Continue+";//MS2212 name=Continue
-			// Turns spaces into '+' for form encoding. No other character is escaped.
+			// Values come form-encoded from the sections; this turns any space left into '+'.
 			getdata=getdata.Replace(" ","+");
 			return getdata;
 		}

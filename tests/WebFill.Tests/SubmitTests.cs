@@ -92,12 +92,15 @@ namespace WebFill.Tests
 		public void SubmittingNowSavesTheServersPdfAndFilesTheFormAsSubmitted()
 		{
 			RequestInfo form = Save("LI", "G1001", 1);
+			form.personalDetail.fEmployer = "LI & SONS = 1+1";
+			Assert.True(main.dataServer.UpdateRequestData(form));
 			SubmitNow(form.personalInfo.id);
 			string pdf = Path.Combine(Folder, "pdf", "LI.MING_" + DateTime.Now.ToString("yyyy-MM-dd") + ".pdf");
 			WaitFor(() => Status(form.personalInfo.id) == 4, 60);
 			string text = File.ReadAllText(pdf);
 			Assert.StartsWith("%PDF-1.4", text);
 			Assert.Contains("(fPassportNumber: G1001) Tj", text);
+			Assert.Contains("(fEmployer: LI & SONS = 1+1) Tj", text);
 			Assert.Equal(1, LoginForm.wholenum);
 			Assert.Equal("已递交(1)", Find<TreeView>(main, "taskTree").Nodes[0].Nodes[4].Text);
 
