@@ -740,6 +740,9 @@ namespace WebFill
 				else
 					this.checkUserProxy.Checked=false;
 
+				rbExucute_Immediately.Checked=task.ExecuteWay==TaskExecuteWay.Immediately;
+				rbExecute_Mannually.Checked=task.ExecuteWay==TaskExecuteWay.Mannually;
+				rbExecute_Plan.Checked=task.ExecuteWay==TaskExecuteWay.Plan;
 				if(rbExecute_Plan.Checked)
 				{
 					DateTime dateTime=DateTime.Now;
@@ -747,7 +750,7 @@ namespace WebFill
 					if(task.PlanTime!=DateTime.MinValue)
 						dateTime=task.PlanTime;
 					else
-						dateTime.AddHours(1);
+						dateTime=dateTime.AddHours(1);
 					tbPlanYear.Text=dateTime.Year.ToString();
 					cbPlanMonth.SelectedIndex=dateTime.Month-1;
 					tbPlanDay.Text=dateTime.Day.ToString();

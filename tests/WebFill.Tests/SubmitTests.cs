@@ -216,6 +216,14 @@ namespace WebFill.Tests
 			Assert.Equal(2, Status(form.personalInfo.id));
 			Assert.False(task.Started);
 
+			// Its properties show the plan, and OK keeps it
+			DateTime planTime = task.PlanTime;
+			Select(3, form.personalInfo.id);
+			Answering("TaskPropertyForm", dialog => Call(dialog, "btnOK_Click", null, EventArgs.Empty), () => Call(main, "miTaskProperty_Click", null, EventArgs.Empty));
+			Assert.Equal(TaskExecuteWay.Plan, task.ExecuteWay);
+			Assert.Equal(planTime, task.PlanTime);
+			Assert.False(task.Started);
+
 			task.PlanTime = DateTime.Now.AddMinutes(1);
 			Call(main, "timerAutoRun_Tick", null, EventArgs.Empty);
 			Assert.False(task.Started);
