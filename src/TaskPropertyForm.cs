@@ -784,9 +784,12 @@ namespace WebFill
 			if(checkUserProxy.Checked)
 			{//使用代理
 				string proxyAddress=this.tbProxyAddress.Text.Trim();
-				// The port text must parse as an int, because int.Parse throws on empty or
-				// non-numeric text.
-				int proxyPort=int.Parse(this.tbProxyPort.Text.Trim());
+				int proxyPort;
+				if(!int.TryParse(this.tbProxyPort.Text.Trim(),out proxyPort))
+				{
+					MessageBox.Show("代理端口 \""+tbProxyPort.Text+"\" 不是有效的数字");
+					return false;
+				}
 				task.Proxy=new WebProxy(proxyAddress, proxyPort);
 				if(this.checkAnolymous.Checked)//是否匿名
 					task.Proxy.Credentials=null;

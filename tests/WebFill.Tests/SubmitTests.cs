@@ -216,10 +216,19 @@ namespace WebFill.Tests
 			Assert.Equal(2, Status(form.personalInfo.id));
 			Assert.False(task.Started);
 
-			// Its properties show the plan, and OK keeps it
+			// Its properties show the plan, a proxy without a port is refused, and OK keeps the plan
 			DateTime planTime = task.PlanTime;
 			Select(3, form.personalInfo.id);
-			Answering("TaskPropertyForm", dialog => Call(dialog, "btnOK_Click", null, EventArgs.Empty), () => Call(main, "miTaskProperty_Click", null, EventArgs.Empty));
+			List<string> said = null;
+			Answering("TaskPropertyForm", dialog =>
+			{
+				Find<CheckBox>(dialog, "checkUserProxy").Checked = true;
+				Find<TextBox>(dialog, "tbProxyPort").Text = "";
+				said = Answering(DialogResult.OK, () => Call(dialog, "btnOK_Click", null, EventArgs.Empty));
+				Find<CheckBox>(dialog, "checkUserProxy").Checked = false;
+				Call(dialog, "btnOK_Click", null, EventArgs.Empty);
+			}, () => Call(main, "miTaskProperty_Click", null, EventArgs.Empty));
+			Assert.Equal(new[] { "代理端口 \"\" 不是有效的数字" }, said);
 			Assert.Equal(TaskExecuteWay.Plan, task.ExecuteWay);
 			Assert.Equal(planTime, task.PlanTime);
 			Assert.False(task.Started);
