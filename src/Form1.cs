@@ -414,10 +414,11 @@ namespace WebFill
                 // take more than one byte.
                 byte [] bytes= System.Text.Encoding.Default.GetBytes(this.postData);
                 request.ContentLength = bytes.Length;
-                System.IO.Stream requestStream = request.GetRequestStream();
-                requestStream.Write(bytes, 0, bytes.Length);
-                requestStream.Flush();
-                requestStream.Close();
+                using (System.IO.Stream requestStream = request.GetRequestStream())
+                {
+                    requestStream.Write(bytes, 0, bytes.Length);
+                    requestStream.Flush();
+                }
                 this.AddDetail("成功发送表单数据");
                 
 
@@ -499,9 +500,9 @@ namespace WebFill
                 this.AddDetail("响应类型" + response.ContentType);
                 this.AddDetail("返回数据长度： " + response.ContentLength.ToString()+"字节");
 
-                // Exact, case-sensitive comparison. Any other content type is saved with a .txt
-                // extension.
-                if (response.ContentType == "Application/pdf")
+                // The media type is compared without case or parameters. Any other content type
+                // is saved with a .txt extension.
+                if (response.ContentType.Split(';')[0].Trim().ToLowerInvariant() == "application/pdf")
                     targetFilePathName += ".pdf";
                 else
                     targetFilePathName += ".txt";
@@ -523,7 +524,10 @@ namespace WebFill
                 bRes = false;
             }
             if (!bRes)
+            {
+                response.Close();
                 return false;
+            }
 
             try
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using WebFill.RequestData;
 using Xunit;
@@ -173,6 +174,38 @@ namespace WebFill.Tests
 			Assert.Contains("1秒钟之后尝试第1次重复提交", details);
 			Assert.Contains("1次重试均未能成功，任务终止", details);
 			Assert.Equal(3, Status(form.personalInfo.id));
+
+			// Empty answers fail each try too, and free their connection for the next one
+			HttpListener empty = new HttpListener();
+			empty.Prefixes.Add("http://127.0.0.1:18158/");
+			empty.Start();
+			empty.BeginGetContext(Answer, empty);
+			main.SystemConfigure.serverAddress = "http://127.0.0.1:18158/ds156.asp";
+			main.SystemConfigure.failRepeateCount = 2;
+			form = Save("ZHAO", "G3004", 1);
+			SubmitNow(form.personalInfo.id);
+			task = (TaskInfo)((ArrayList)Field(main, "runningTasks"))[1];
+			WaitFor(() => !task.Started, 30);
+			empty.Close();
+			Assert.Equal(TaskStatus.Errored, task.Status);
+			int empties = 0;
+			foreach (DetailInfo detail in task.InfoList)
+				if (detail.detail == "返回数据长度： 0字节")
+					empties++;
+			Assert.Equal(3, empties);
+		}
+
+		private static void Answer(IAsyncResult result)
+		{
+			HttpListener listener = (HttpListener)result.AsyncState;
+			try
+			{
+				HttpListenerContext context = listener.EndGetContext(result);
+				listener.BeginGetContext(Answer, listener);
+				context.Response.ContentLength64 = 0;
+				context.Response.Close();
+			}
+			catch (Exception) { } // stopped
 		}
 
 		[Fact]
