@@ -842,17 +842,17 @@ namespace WebFill
 		{
 			if(!GetTaskProperties())
 				return;
-			// This runs before the replace prompt, so the stored record is re-marked whatever the
-			// user answers there.
-			this.upDataBase ();
-			// On a new task that already exists, a No answer leaves the task list unchanged, but
-			// the record status above has already been written and the start and refresh below
-			// still run.
-			if(this.isNew && mainForm.IsTaskExists(task))
+			// On a new task that already exists, a No answer closes the dialog and leaves the
+			// record, the task list and the running tasks as they were.
+			bool replace=this.isNew && mainForm.IsTaskExists(task);
+			if(replace && MessageBox.Show(this, "任务已经存在,是否替换原先的任务？", "覆盖确认", MessageBoxButtons.YesNo)!=DialogResult.Yes)
 			{
-				if(MessageBox.Show(this, "任务已经存在,是否替换原先的任务？", "覆盖确认", MessageBoxButtons.YesNo)==DialogResult.Yes)
-					mainForm.ReplaceTask(task);
+				this.Close();
+				return;
 			}
+			this.upDataBase ();
+			if(replace)
+				mainForm.ReplaceTask(task);
 			else
 				mainForm.AddTask(task);
 			// Only immediate tasks are started here; manual and planned tasks are left to the main

@@ -281,6 +281,18 @@ namespace WebFill.Tests
 		{
 			RequestInfo form = Save("ZHOU", "G6006", 1);
 			TaskInfo task = Plan(form.personalInfo.id, "rbExecute_Mannually");
+
+			// Planning it again and refusing to replace it changes neither the task nor its form
+			Select(4, form.personalInfo.id);
+			List<string> said = null;
+			Answering("TaskPropertyForm", dialog =>
+			{
+				Find<RadioButton>(dialog, "rbExecute_Plan").Checked = true;
+				said = Answering(DialogResult.No, () => Call(dialog, "btnOK_Click", null, EventArgs.Empty));
+			}, () => Call(main, "menuItem2_Click_1", null, EventArgs.Empty));
+			Assert.Equal(new[] { "任务已经存在,是否替换原先的任务？" }, said);
+			Assert.Equal(3, Status(form.personalInfo.id));
+			Assert.Same(task, ((ArrayList)Field(main, "runningTasks"))[0]);
 			main.Close();
 
 			MainForm next = StartMainForm();
