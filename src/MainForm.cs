@@ -2159,13 +2159,12 @@ namespace WebFill
 			bool b= false;
 			try
 			{
-				// The return value of task.Start is what the method returns. The status bar and
-				// log report success even when it returns false, and only an exception is logged
-				// as a failed start.
+				// The return value of task.Start is what the method returns, and the status bar and
+				// log report it.
 				b = task.Start();
-				statusBar.Text = "任务启动成功";
+				statusBar.Text = b ? "任务启动成功" : "启动任务失败";
 				string taskLog="任务【"+task.ID.ToString()+"】护照号码【"+task.PassportNumber+"】姓名【"+task.Name+"】";
-				writeLogDelegate("" +taskLog +"启动");
+				writeLogDelegate("" +taskLog +(b ? "启动" : "启动失败"));
 			}
 			catch(System.Exception e1)
 			{
@@ -2243,6 +2242,9 @@ namespace WebFill
 		{
 			if(IsTaskExists(task))
 				return false;
+			// The task joins runningTasks first, so RefreshTaskStatus below finds it and colours
+			// its row.
+			runningTasks.Add(task);
 			//任务表添加此项
 			if(this.taskTree.SelectedNode == this.taskTree.Nodes[0].Nodes[3])
 			{
@@ -2259,10 +2261,6 @@ namespace WebFill
 
 			string taskLog="任务【"+task.ID.ToString()+"】护照号码【"+task.PassportNumber+"】姓名【"+task.Name+"】";
 			this.writeLogDelegate("添加一个"+taskLog);
-
-			// The task joins runningTasks after the view update and log entry, so
-			// RefreshTaskStatus above cannot find it yet.
-			runningTasks.Add(task);
 			return true;
 		}
 		/// <summary>

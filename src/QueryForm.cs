@@ -313,6 +313,7 @@ namespace WebFill
 				requestList = mainForm.dataServer.GetRequestData(conditionForm.Condition, conditionForm.Values);
 				InitRequestList();
 			}
+			conditionForm.Dispose();
 		}
 
 		private void OnDelete()
