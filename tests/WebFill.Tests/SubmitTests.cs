@@ -106,13 +106,16 @@ namespace WebFill.Tests
 			Assert.Equal("已递交(1)", Find<TreeView>(main, "taskTree").Nodes[0].Nodes[4].Text);
 
 			// A form planned for a manual start is submitted at once from the task menu
+			TaskInfo sent = (TaskInfo)((ArrayList)Field(main, "finishedTasks"))[0];
+			WaitFor(() => !sent.Started, 60);
 			RequestInfo planned = Save("ZHANG", "G2002", 1);
-			Plan(planned.personalInfo.id, "rbExecute_Mannually");
+			TaskInfo task = Plan(planned.personalInfo.id, "rbExecute_Mannually");
 			Select(4, planned.personalInfo.id);
 			int dialogs = 0;
 			Answering("TaskPropertyForm", dialog => { dialogs++; dialog.Close(); }, () => Menu("miTaskStart"));
 			Assert.Equal(0, dialogs);
-			WaitFor(() => Status(planned.personalInfo.id) == 4, 60);
+			WaitFor(() => !task.Started, 60);
+			Assert.Equal(4, Status(planned.personalInfo.id));
 		}
 
 		private void Menu(string item)
