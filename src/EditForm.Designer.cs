@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-//[Scan] 消除编译警告
+// 消除编译警告
 #pragma warning disable 168
 #pragma warning disable 219
 #pragma warning disable 483
