@@ -159,7 +159,7 @@ namespace WebFill
 		private System.Windows.Forms.ImageList iconList;
 		private System.Windows.Forms.ToolBarButton tbbLine;
 		private System.Windows.Forms.ToolBarButton tbbman;
-		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MenuItem cmiTaskEdit;
 		private System.Windows.Forms.ColumnHeader columnHeader5;
 		private System.Windows.Forms.ColumnHeader columnHeader6;
 		private System.Windows.Forms.ColumnHeader columnHeader7;
@@ -171,7 +171,7 @@ namespace WebFill
 		private System.Windows.Forms.ToolBarButton tbbPlan;
 		private System.Windows.Forms.MenuItem cmiTaskPlan;
 		private System.Windows.Forms.MenuItem miTaskPlan;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem miToolRepair;
    
         public MainForm()
 		{
@@ -527,7 +527,7 @@ namespace WebFill
 			this.miTaskShutdownAfterFinished = new System.Windows.Forms.MenuItem();
 			this.miTool = new System.Windows.Forms.MenuItem();
 			this.miToolOptions = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.miToolRepair = new System.Windows.Forms.MenuItem();
 			this.miHelp = new System.Windows.Forms.MenuItem();
 			this.miHelpContent = new System.Windows.Forms.MenuItem();
 			this.miHelpAbout = new System.Windows.Forms.MenuItem();
@@ -557,7 +557,7 @@ namespace WebFill
 			this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
 			this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
 			this.cmTaskOp = new System.Windows.Forms.ContextMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.cmiTaskEdit = new System.Windows.Forms.MenuItem();
 			this.cmiTaskStart = new System.Windows.Forms.MenuItem();
 			this.cmiTaskPlan = new System.Windows.Forms.MenuItem();
 			this.cmiTaskStop = new System.Windows.Forms.MenuItem();
@@ -701,7 +701,7 @@ namespace WebFill
 			this.miTool.Index = 3;
 			this.miTool.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																				   this.miToolOptions,
-																				   this.menuItem2});
+																				   this.miToolRepair});
 			this.miTool.Text = "工具(&L)";
 			// 
 			// miToolOptions
@@ -924,7 +924,7 @@ namespace WebFill
 			// cmTaskOp
 			// 
 			this.cmTaskOp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					 this.menuItem1,
+																					 this.cmiTaskEdit,
 																					 this.cmiTaskStart,
 																					 this.cmiTaskPlan,
 																					 this.cmiTaskStop,
@@ -933,11 +933,11 @@ namespace WebFill
 																					 this.cmiTaskRecover});
 			this.cmTaskOp.Popup += new System.EventHandler(this.cmTaskOp_Popup);
 			// 
-			// menuItem1
+			// cmiTaskEdit
 			// 
-			this.menuItem1.Index = 0;
-			this.menuItem1.Text = "编辑(&M)";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
+			this.cmiTaskEdit.Index = 0;
+			this.cmiTaskEdit.Text = "编辑(&M)";
+			this.cmiTaskEdit.Click += new System.EventHandler(this.cmiTaskEdit_Click);
 			// 
 			// cmiTaskStart
 			// 
@@ -949,7 +949,7 @@ namespace WebFill
 			// 
 			this.cmiTaskPlan.Index = 2;
 			this.cmiTaskPlan.Text = "计划递交(&u)";
-			this.cmiTaskPlan.Click += new System.EventHandler(this.menuItem2_Click_1);
+			this.cmiTaskPlan.Click += new System.EventHandler(this.cmiTaskPlan_Click);
 			// 
 			// cmiTaskStop
 			// 
@@ -1066,11 +1066,11 @@ namespace WebFill
 			this.timerAutoRun.Interval = 60000;
 			this.timerAutoRun.Tick += new System.EventHandler(this.timerAutoRun_Tick);
 			// 
-			// menuItem2
+			// miToolRepair
 			// 
-			this.menuItem2.Index = 1;
-			this.menuItem2.Text = "修复(&M) ";
-			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click_2);
+			this.miToolRepair.Index = 1;
+			this.miToolRepair.Text = "修复(&M) ";
+			this.miToolRepair.Click += new System.EventHandler(this.miToolRepair_Click);
 			// 
 			// MainForm
 			// 
@@ -3378,7 +3378,7 @@ namespace WebFill
 		
 		}
 
-		private void menuItem1_Click(object sender, System.EventArgs e)
+		private void cmiTaskEdit_Click(object sender, System.EventArgs e)
 		{
 			if(taskList.SelectedItems.Count<=0)return;
 
@@ -3399,7 +3399,7 @@ namespace WebFill
 			this.OnImport();
 		}
 
-		private void menuItem2_Click_1(object sender, System.EventArgs e)
+		private void cmiTaskPlan_Click(object sender, System.EventArgs e)
 		{
 			//计划提交
 			this.istaskstart=false;
@@ -3413,12 +3413,12 @@ namespace WebFill
 			this.OnTaskStart();
 		}
 
-		private void menuItem2_Click_2(object sender, System.EventArgs e)
+		private void miToolRepair_Click(object sender, System.EventArgs e)
 		{
-			this.ModTask();
+			this.RepairTaskList();
 		}
 
-		private void ModTask()
+		private void RepairTaskList()
 		{
 			//拷贝一个包含当前日期的备份文件
 			string sPath =System.IO.Directory.GetCurrentDirectory();

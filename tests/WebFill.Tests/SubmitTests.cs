@@ -239,7 +239,7 @@ namespace WebFill.Tests
 			{
 				Find<RadioButton>(dialog, way).Checked = true;
 				Call(dialog, "btnOK_Click", null, EventArgs.Empty);
-			}, () => Call(main, "menuItem2_Click_1", null, EventArgs.Empty));
+			}, () => Call(main, "cmiTaskPlan_Click", null, EventArgs.Empty));
 			return (TaskInfo)((ArrayList)Field(main, "runningTasks"))[0];
 		}
 
@@ -292,7 +292,7 @@ namespace WebFill.Tests
 			{
 				Find<RadioButton>(dialog, "rbExecute_Plan").Checked = true;
 				said = Answering(DialogResult.No, () => Call(dialog, "btnOK_Click", null, EventArgs.Empty));
-			}, () => Call(main, "menuItem2_Click_1", null, EventArgs.Empty));
+			}, () => Call(main, "cmiTaskPlan_Click", null, EventArgs.Empty));
 			Assert.Equal(new[] { "任务已经存在,是否替换原先的任务？" }, said);
 			Assert.Equal(3, Status(form.personalInfo.id));
 			Assert.Same(task, ((ArrayList)Field(main, "runningTasks"))[0]);
@@ -351,7 +351,7 @@ namespace WebFill.Tests
 		{
 			Directory.SetCurrentDirectory(Folder);
 			File.WriteAllText(TaskListFile, "<?xml version=\"1.0\"?>\n<taskList>\n<task><id>7</id><name>LI.MING</name><status>Stopped</status></task>\n<task><id>8</id><na");
-			Assert.Equal(new[] { "修复Task文件成功" }, Answering(DialogResult.OK, () => Call(main, "ModTask")));
+			Assert.Equal(new[] { "修复Task文件成功" }, Answering(DialogResult.OK, () => Call(main, "RepairTaskList")));
 			string backup = Path.Combine(Folder, "local", "task" + DateTime.Today.Year + "_" + DateTime.Today.Month + "_" + DateTime.Today.Day + ".bak");
 			Assert.EndsWith("<na", File.ReadAllText(backup));
 			Assert.True((bool)Call(main, "LoadTaskList"));
