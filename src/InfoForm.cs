@@ -10,7 +10,7 @@ namespace WebFill
 	public class InfoForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Timer timerAutoShut;
-		private System.Windows.Forms.Label lbInfomation;
+		private System.Windows.Forms.Label lbInformation;
 		private System.Windows.Forms.Button btnOK;
 		/// <summary>
 		/// Required designer variable.
@@ -53,7 +53,7 @@ namespace WebFill
 			this.components = new System.ComponentModel.Container();
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(InfoForm));
 			this.timerAutoShut = new System.Windows.Forms.Timer(this.components);
-			this.lbInfomation = new System.Windows.Forms.Label();
+			this.lbInformation = new System.Windows.Forms.Label();
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
@@ -64,15 +64,15 @@ namespace WebFill
 			this.timerAutoShut.Interval = 1000;
 			this.timerAutoShut.Tick += new System.EventHandler(this.timerAutoShut_Tick);
 			// 
-			// lbInfomation
+			// lbInformation
 			// 
-			this.lbInfomation.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
-			this.lbInfomation.ForeColor = System.Drawing.Color.Blue;
-			this.lbInfomation.Location = new System.Drawing.Point(16, 16);
-			this.lbInfomation.Name = "lbInfomation";
-			this.lbInfomation.Size = new System.Drawing.Size(200, 112);
-			this.lbInfomation.TabIndex = 0;
-			this.lbInfomation.Text = "label1";
+			this.lbInformation.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
+			this.lbInformation.ForeColor = System.Drawing.Color.Blue;
+			this.lbInformation.Location = new System.Drawing.Point(16, 16);
+			this.lbInformation.Name = "lbInformation";
+			this.lbInformation.Size = new System.Drawing.Size(200, 112);
+			this.lbInformation.TabIndex = 0;
+			this.lbInformation.Text = "label1";
 			// 
 			// btnOK
 			// 
@@ -104,7 +104,7 @@ namespace WebFill
 			this.ClientSize = new System.Drawing.Size(224, 165);
 			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.btnOK);
-			this.Controls.Add(this.lbInfomation);
+			this.Controls.Add(this.lbInformation);
 			this.ForeColor = System.Drawing.Color.Blue;
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -120,7 +120,7 @@ namespace WebFill
 
 		private void InfoForm_Load(object sender, System.EventArgs e)
 		{
-			this.lbInfomation.Text="Windows系统将会在"+this.delayTime.ToString()+"秒之后关闭，是否确定？";
+			this.lbInformation.Text="Windows系统将会在"+this.delayTime.ToString()+"秒之后关闭，是否确定？";
 			timerAutoShut.Start();
 			if(mainForm!=null)
 				mainForm.ApplyXPStyle(this);
@@ -159,7 +159,7 @@ namespace WebFill
 			else
 			{
 				delayTime--;
-				this.lbInfomation.Text="Windows系统将会在"+this.delayTime.ToString()+"秒之后关闭，是否确定？";
+				this.lbInformation.Text="Windows系统将会在"+this.delayTime.ToString()+"秒之后关闭，是否确定？";
 			}
 		}
 	}

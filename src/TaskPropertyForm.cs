@@ -36,21 +36,21 @@ namespace WebFill
 		private System.Windows.Forms.Button btnBrowse;
 		private System.Windows.Forms.TextBox tbNewName;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.RadioButton rbExucute_Immediately;
-		private System.Windows.Forms.RadioButton rbExecute_Mannually;
+		private System.Windows.Forms.RadioButton rbExecute_Immediately;
+		private System.Windows.Forms.RadioButton rbExecute_Manually;
 		private System.Windows.Forms.GroupBox groupBox3;
 		private System.Windows.Forms.NumericUpDown nudRepeateCount;
 		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
 		private System.Windows.Forms.TextBox tbServerAddress;
 		private System.Windows.Forms.GroupBox groupBox4;
-		private System.Windows.Forms.CheckBox checkUserProxy;
+		private System.Windows.Forms.CheckBox checkUseProxy;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.TextBox tbUserName;
 		private System.Windows.Forms.TextBox tbPassword;
 		private System.Windows.Forms.TextBox tbProxyAddress;
-		private System.Windows.Forms.CheckBox checkAnolymous;
+		private System.Windows.Forms.CheckBox checkAnonymous;
 		private System.Windows.Forms.TextBox tbProxyPort;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.RadioButton rbExecute_Plan;
@@ -123,8 +123,8 @@ namespace WebFill
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
 			this.nudRepeateCount = new System.Windows.Forms.NumericUpDown();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.rbExecute_Mannually = new System.Windows.Forms.RadioButton();
-			this.rbExucute_Immediately = new System.Windows.Forms.RadioButton();
+			this.rbExecute_Manually = new System.Windows.Forms.RadioButton();
+			this.rbExecute_Immediately = new System.Windows.Forms.RadioButton();
 			this.rbExecute_Plan = new System.Windows.Forms.RadioButton();
 			this.tbServerAddress = new System.Windows.Forms.TextBox();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -138,14 +138,14 @@ namespace WebFill
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.label7 = new System.Windows.Forms.Label();
 			this.tbProxyPort = new System.Windows.Forms.TextBox();
-			this.checkAnolymous = new System.Windows.Forms.CheckBox();
+			this.checkAnonymous = new System.Windows.Forms.CheckBox();
 			this.tbProxyAddress = new System.Windows.Forms.TextBox();
 			this.tbPassword = new System.Windows.Forms.TextBox();
 			this.tbUserName = new System.Windows.Forms.TextBox();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label4 = new System.Windows.Forms.Label();
-			this.checkUserProxy = new System.Windows.Forms.CheckBox();
+			this.checkUseProxy = new System.Windows.Forms.CheckBox();
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
@@ -315,8 +315,8 @@ namespace WebFill
 			// 
 			// groupBox2
 			// 
-			this.groupBox2.Controls.Add(this.rbExecute_Mannually);
-			this.groupBox2.Controls.Add(this.rbExucute_Immediately);
+			this.groupBox2.Controls.Add(this.rbExecute_Manually);
+			this.groupBox2.Controls.Add(this.rbExecute_Immediately);
 			this.groupBox2.Controls.Add(this.rbExecute_Plan);
 			this.groupBox2.ForeColor = System.Drawing.Color.Blue;
 			this.groupBox2.Location = new System.Drawing.Point(8, 120);
@@ -326,25 +326,25 @@ namespace WebFill
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "执行方式";
 			// 
-			// rbExecute_Mannually
+			// rbExecute_Manually
 			// 
-			this.rbExecute_Mannually.Location = new System.Drawing.Point(16, 52);
-			this.rbExecute_Mannually.Name = "rbExecute_Mannually";
-			this.rbExecute_Mannually.Size = new System.Drawing.Size(48, 24);
-			this.rbExecute_Mannually.TabIndex = 1;
-			this.rbExecute_Mannually.Text = "手动";
-			this.rbExecute_Mannually.CheckedChanged += new System.EventHandler(this.executeWay_CheckedChanged);
+			this.rbExecute_Manually.Location = new System.Drawing.Point(16, 52);
+			this.rbExecute_Manually.Name = "rbExecute_Manually";
+			this.rbExecute_Manually.Size = new System.Drawing.Size(48, 24);
+			this.rbExecute_Manually.TabIndex = 1;
+			this.rbExecute_Manually.Text = "手动";
+			this.rbExecute_Manually.CheckedChanged += new System.EventHandler(this.executeWay_CheckedChanged);
 			// 
-			// rbExucute_Immediately
+			// rbExecute_Immediately
 			// 
-			this.rbExucute_Immediately.Checked = true;
-			this.rbExucute_Immediately.Location = new System.Drawing.Point(16, 24);
-			this.rbExucute_Immediately.Name = "rbExucute_Immediately";
-			this.rbExucute_Immediately.Size = new System.Drawing.Size(56, 24);
-			this.rbExucute_Immediately.TabIndex = 0;
-			this.rbExucute_Immediately.TabStop = true;
-			this.rbExucute_Immediately.Text = "立即";
-			this.rbExucute_Immediately.CheckedChanged += new System.EventHandler(this.executeWay_CheckedChanged);
+			this.rbExecute_Immediately.Checked = true;
+			this.rbExecute_Immediately.Location = new System.Drawing.Point(16, 24);
+			this.rbExecute_Immediately.Name = "rbExecute_Immediately";
+			this.rbExecute_Immediately.Size = new System.Drawing.Size(56, 24);
+			this.rbExecute_Immediately.TabIndex = 0;
+			this.rbExecute_Immediately.TabStop = true;
+			this.rbExecute_Immediately.Text = "立即";
+			this.rbExecute_Immediately.CheckedChanged += new System.EventHandler(this.executeWay_CheckedChanged);
 			// 
 			// rbExecute_Plan
 			// 
@@ -444,14 +444,14 @@ namespace WebFill
 			this.groupBox4.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(233)), ((System.Byte)(233)), ((System.Byte)(233)));
 			this.groupBox4.Controls.Add(this.label7);
 			this.groupBox4.Controls.Add(this.tbProxyPort);
-			this.groupBox4.Controls.Add(this.checkAnolymous);
+			this.groupBox4.Controls.Add(this.checkAnonymous);
 			this.groupBox4.Controls.Add(this.tbProxyAddress);
 			this.groupBox4.Controls.Add(this.tbPassword);
 			this.groupBox4.Controls.Add(this.tbUserName);
 			this.groupBox4.Controls.Add(this.label6);
 			this.groupBox4.Controls.Add(this.label5);
 			this.groupBox4.Controls.Add(this.label4);
-			this.groupBox4.Controls.Add(this.checkUserProxy);
+			this.groupBox4.Controls.Add(this.checkUseProxy);
 			this.groupBox4.ForeColor = System.Drawing.Color.Blue;
 			this.groupBox4.Location = new System.Drawing.Point(8, 8);
 			this.groupBox4.Name = "groupBox4";
@@ -480,18 +480,18 @@ namespace WebFill
 			this.tbProxyPort.TabIndex = 4;
 			this.tbProxyPort.Text = "";
 			// 
-			// checkAnolymous
+			// checkAnonymous
 			// 
-			this.checkAnolymous.Checked = true;
-			this.checkAnolymous.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.checkAnolymous.Enabled = false;
-			this.checkAnolymous.ForeColor = System.Drawing.Color.Blue;
-			this.checkAnolymous.Location = new System.Drawing.Point(16, 104);
-			this.checkAnolymous.Name = "checkAnolymous";
-			this.checkAnolymous.Size = new System.Drawing.Size(72, 23);
-			this.checkAnolymous.TabIndex = 0;
-			this.checkAnolymous.Text = "匿名";
-			this.checkAnolymous.CheckedChanged += new System.EventHandler(this.checkAnolymous_CheckedChanged);
+			this.checkAnonymous.Checked = true;
+			this.checkAnonymous.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.checkAnonymous.Enabled = false;
+			this.checkAnonymous.ForeColor = System.Drawing.Color.Blue;
+			this.checkAnonymous.Location = new System.Drawing.Point(16, 104);
+			this.checkAnonymous.Name = "checkAnonymous";
+			this.checkAnonymous.Size = new System.Drawing.Size(72, 23);
+			this.checkAnonymous.TabIndex = 0;
+			this.checkAnonymous.Text = "匿名";
+			this.checkAnonymous.CheckedChanged += new System.EventHandler(this.checkAnonymous_CheckedChanged);
 			// 
 			// tbProxyAddress
 			// 
@@ -549,15 +549,15 @@ namespace WebFill
 			this.label4.TabIndex = 1;
 			this.label4.Text = "代理服务器地址";
 			// 
-			// checkUserProxy
+			// checkUseProxy
 			// 
-			this.checkUserProxy.ForeColor = System.Drawing.Color.Blue;
-			this.checkUserProxy.Location = new System.Drawing.Point(8, 16);
-			this.checkUserProxy.Name = "checkUserProxy";
-			this.checkUserProxy.Size = new System.Drawing.Size(112, 24);
-			this.checkUserProxy.TabIndex = 0;
-			this.checkUserProxy.Text = "使用代理服务器";
-			this.checkUserProxy.CheckedChanged += new System.EventHandler(this.checkUserProxy_CheckedChanged);
+			this.checkUseProxy.ForeColor = System.Drawing.Color.Blue;
+			this.checkUseProxy.Location = new System.Drawing.Point(8, 16);
+			this.checkUseProxy.Name = "checkUseProxy";
+			this.checkUseProxy.Size = new System.Drawing.Size(112, 24);
+			this.checkUseProxy.TabIndex = 0;
+			this.checkUseProxy.Text = "使用代理服务器";
+			this.checkUseProxy.CheckedChanged += new System.EventHandler(this.checkUseProxy_CheckedChanged);
 			// 
 			// btnOK
 			// 
@@ -674,20 +674,20 @@ namespace WebFill
 				
 				if(mainForm.SystemConfigure.useProxy)
 				{
-					this.checkUserProxy.Checked=true;
+					this.checkUseProxy.Checked=true;
 					this.tbProxyAddress.Text=mainForm.SystemConfigure.proxyAddress;
 					this.tbProxyPort.Text=mainForm.SystemConfigure.proxyPort.ToString();
 					if(mainForm.SystemConfigure.proxyUserName==null || mainForm.SystemConfigure.proxyUserName.Trim()=="")
-						this.checkAnolymous.Checked=true;
+						this.checkAnonymous.Checked=true;
 					else
 					{
-						this.checkAnolymous.Checked=false;
+						this.checkAnonymous.Checked=false;
 						this.tbUserName.Text=mainForm.SystemConfigure.proxyUserName;
 						this.tbPassword.Text=mainForm.SystemConfigure.proxyPassword;
 					}
 				}
 				else
-					this.checkUserProxy.Checked=false;
+					this.checkUseProxy.Checked=false;
 				tbPlanYear.Text=DateTime.Now.Year.ToString();
 				// The combo index is zero-based, so the month is shifted down by one.
 				cbPlanMonth.SelectedIndex=DateTime.Now.Month-1;
@@ -722,26 +722,26 @@ namespace WebFill
 				// A null proxy means the task connects without one.
 				if(task.Proxy!=null)
 				{
-					this.checkUserProxy.Checked=true;
-					this.tbProxyAddress.Text=task.Proxy.Address.Host.ToString();
+					this.checkUseProxy.Checked=true;
+					this.tbProxyAddress.Text=task.Proxy.Address.Host;
 					this.tbProxyPort.Text=task.Proxy.Address.Port.ToString();
 					// The cast expects the stored credentials to be a NetworkCredential or null;
 					// any other ICredentials type throws InvalidCastException.
 					NetworkCredential networkCredential=(NetworkCredential)task.Proxy.Credentials;
 					if(networkCredential!=null)
 					{
-						this.checkAnolymous.Checked=false;
+						this.checkAnonymous.Checked=false;
 						this.tbUserName.Text=networkCredential.UserName;
 						this.tbPassword.Text=networkCredential.Password;
 					}
 					else
-						this.checkAnolymous.Checked=true;
+						this.checkAnonymous.Checked=true;
 				}
 				else
-					this.checkUserProxy.Checked=false;
+					this.checkUseProxy.Checked=false;
 
-				rbExucute_Immediately.Checked=task.ExecuteWay==TaskExecuteWay.Immediately;
-				rbExecute_Mannually.Checked=task.ExecuteWay==TaskExecuteWay.Mannually;
+				rbExecute_Immediately.Checked=task.ExecuteWay==TaskExecuteWay.Immediately;
+				rbExecute_Manually.Checked=task.ExecuteWay==TaskExecuteWay.Mannually;
 				rbExecute_Plan.Checked=task.ExecuteWay==TaskExecuteWay.Plan;
 				if(rbExecute_Plan.Checked)
 				{
@@ -781,7 +781,7 @@ namespace WebFill
 			task.RepeateCount=(int)this.nudRepeateCount.Value;//失败重复次数
 			task.RepeateInterval=mainForm.SystemConfigure.failRepeateInterval;//失败重复间隔
 			#region 获得代理服务器地址及网络凭证
-			if(checkUserProxy.Checked)
+			if(checkUseProxy.Checked)
 			{//使用代理
 				string proxyAddress=this.tbProxyAddress.Text.Trim();
 				int proxyPort;
@@ -791,22 +791,22 @@ namespace WebFill
 					return false;
 				}
 				task.Proxy=new WebProxy(proxyAddress, proxyPort);
-				if(this.checkAnolymous.Checked)//是否匿名
+				if(this.checkAnonymous.Checked)//是否匿名
 					task.Proxy.Credentials=null;
 				else//非匿名,设置用户及密码
 					task.Proxy.Credentials=new NetworkCredential(tbUserName.Text.Trim(), tbPassword.Text);
-			}//if checkUserProxy.
+			}//if checkUseProxy.
 			else
 				task.Proxy=null;
 			#endregion
 
 			DateTime dateTime;
-			if(rbExucute_Immediately.Checked)
+			if(rbExecute_Immediately.Checked)
 			{
 				task.ExecuteWay=TaskExecuteWay.Immediately;
 				task.PlanTime=DateTime.Now;
 			}
-			else if(rbExecute_Mannually.Checked)
+			else if(rbExecute_Manually.Checked)
 			{
 				task.ExecuteWay=TaskExecuteWay.Mannually;
 				task.PlanTime=DateTime.Now;
@@ -857,7 +857,7 @@ namespace WebFill
 				mainForm.AddTask(task);
 			// Only immediate tasks are started here; manual and planned tasks are left to the main
 			// form.
-			if(rbExucute_Immediately.Checked)
+			if(rbExecute_Immediately.Checked)
 				mainForm.StartTask(task);
 			if (rbExecute_Plan.Checked)
 				mainForm.InitTaskList(3);
@@ -933,15 +933,15 @@ namespace WebFill
 				this.tbDirectory.Text=folderBrowserDialog.SelectedPath;
 		}
 
-		private void checkUserProxy_CheckedChanged(object sender, System.EventArgs e)
+		private void checkUseProxy_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(checkUserProxy.Checked)
+			if(checkUseProxy.Checked)
 			{
 				tbProxyAddress.Enabled=true;
 				tbProxyPort.Enabled=true;
-				checkAnolymous.Enabled=true;
+				checkAnonymous.Enabled=true;
 				// User name and password stay disabled while anonymous access is checked.
-				if(!checkAnolymous.Checked)
+				if(!checkAnonymous.Checked)
 				{
 					tbUserName.Enabled=true;
 					tbPassword.Enabled=true;
@@ -951,15 +951,15 @@ namespace WebFill
 			{
 				tbProxyAddress.Enabled=false;
 				tbProxyPort.Enabled=false;
-				this.checkAnolymous.Enabled=false;
+				this.checkAnonymous.Enabled=false;
 				this.tbUserName.Enabled=false;
 				this.tbPassword.Enabled=false;
 			}
 		}
 
-		private void checkAnolymous_CheckedChanged(object sender, System.EventArgs e)
+		private void checkAnonymous_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(checkAnolymous.Checked)
+			if(checkAnonymous.Checked)
 			{
 				tbUserName.Enabled=false;
 				tbPassword.Enabled=false;

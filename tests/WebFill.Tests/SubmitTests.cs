@@ -109,7 +109,7 @@ namespace WebFill.Tests
 			TaskInfo sent = (TaskInfo)((ArrayList)Field(main, "finishedTasks"))[0];
 			WaitFor(() => !sent.Started, 60);
 			RequestInfo planned = Save("ZHANG", "G2002", 1);
-			TaskInfo task = Plan(planned.personalInfo.id, "rbExecute_Mannually");
+			TaskInfo task = Plan(planned.personalInfo.id, "rbExecute_Manually");
 			Select(4, planned.personalInfo.id);
 			int dialogs = 0;
 			Answering("TaskPropertyForm", dialog => { dialogs++; dialog.Close(); }, () => Menu("miTaskStart"));
@@ -258,10 +258,10 @@ namespace WebFill.Tests
 			List<string> said = null;
 			Answering("TaskPropertyForm", dialog =>
 			{
-				Find<CheckBox>(dialog, "checkUserProxy").Checked = true;
+				Find<CheckBox>(dialog, "checkUseProxy").Checked = true;
 				Find<TextBox>(dialog, "tbProxyPort").Text = "";
 				said = Answering(DialogResult.OK, () => Call(dialog, "btnOK_Click", null, EventArgs.Empty));
-				Find<CheckBox>(dialog, "checkUserProxy").Checked = false;
+				Find<CheckBox>(dialog, "checkUseProxy").Checked = false;
 				Call(dialog, "btnOK_Click", null, EventArgs.Empty);
 			}, () => Call(main, "miTaskProperty_Click", null, EventArgs.Empty));
 			Assert.Equal(new[] { "代理端口 \"\" 不是有效的数字" }, said);
@@ -283,7 +283,7 @@ namespace WebFill.Tests
 		public void UnfinishedTasksAreKeptInTheTaskListAcrossARestart()
 		{
 			RequestInfo form = Save("ZHOU", "G6006", 1);
-			TaskInfo task = Plan(form.personalInfo.id, "rbExecute_Mannually");
+			TaskInfo task = Plan(form.personalInfo.id, "rbExecute_Manually");
 
 			// Planning it again and refusing to replace it changes neither the task nor its form
 			Select(4, form.personalInfo.id);
@@ -338,7 +338,7 @@ namespace WebFill.Tests
 			SubmitNow(sent.personalInfo.id);
 			WaitFor(() => Status(sent.personalInfo.id) == 4, 60);
 			Assert.True(TaskInfo.snum > 0);
-			Plan(kept.personalInfo.id, "rbExecute_Mannually");
+			Plan(kept.personalInfo.id, "rbExecute_Manually");
 			Menu("miFileExit");
 			Assert.True(main.IsDisposed);
 			string list = File.ReadAllText(TaskListFile);
