@@ -337,7 +337,7 @@ namespace WebFill
 					return false;
 				}
 				//初始化连接字符串
-				string path = System.Environment.SystemDirectory.ToString();
+				string path = System.Environment.SystemDirectory;
 				path +=@"\msjet40.dll";
 				// Uses the Jet 4.0 provider when msjet40.dll is in the system directory, otherwise
 				// Jet 3.51.
@@ -1488,7 +1488,7 @@ namespace WebFill
 							// directory and proxy before starting.
 							TaskInfo extask = this.changeTotask(request);
 							request.personalInfo.fStatus = 3;
-							bool b =dataServer.UpdateRequestData(request);
+							dataServer.UpdateRequestData(request);
 							task=getDefaultInfo(extask);
 							this.StartTask(task);
 							this.task_refresh(task);
@@ -1504,16 +1504,16 @@ namespace WebFill
 			// is the value read at that time.
 			foreach(object o in this.MessageList)
 			{
-				RequestInfo Msq=(RequestInfo)o;
-				if(Msq.personalInfo.id==reftask.ID)
+				RequestInfo request=(RequestInfo)o;
+				if(request.personalInfo.id==reftask.ID)
 				{
-					if(Msq.personalInfo.fStatus==2)
+					if(request.personalInfo.fStatus==2)
 					{
 						taskTree.SelectedNode=taskTree.Nodes[0].Nodes[2];
 						InitTaskList(3);
 						break;
 					}
-					if(Msq.personalInfo.fStatus==3)
+					if(request.personalInfo.fStatus==3)
 					{
 						taskTree.SelectedNode=taskTree.Nodes[0].Nodes[3];
 						InitTaskList(4);
@@ -2527,7 +2527,7 @@ namespace WebFill
 		{
             if (info == null)
                 return;
-            ListViewItem item = new ListViewItem(new string[8] { info.time.ToString("yyyy-MM-dd HH:mm:ss"), info.detail, info.taskStatus, info.taskSize.ToString(), info.taskCurrentSize.ToString(), info.taskQuota.ToString(), info.taskCurCount.ToString(), info.taskV.ToString() });
+            ListViewItem item = new ListViewItem(new string[8] { info.time.ToString("yyyy-MM-dd HH:mm:ss"), info.detail, info.taskStatus, info.taskSize.ToString(), info.taskCurrentSize.ToString(), info.taskPercent.ToString(), info.taskCurCount.ToString(), info.taskSpeed.ToString() });
 
              detailList.Items.Add(item); 
 						
@@ -2613,11 +2613,11 @@ namespace WebFill
 			MessageList=dataServer.GetRequestData(null);
 			foreach(object o in MessageList)
 			{
-				RequestInfo ss=(RequestInfo)o;
+				RequestInfo request=(RequestInfo)o;
 				// The first column must parse as an int. A row whose ID does not match any request
 				// leaves checkPoint at 0.
-				if(int.Parse(item.Text)==ss.personalInfo.id)
-					checkPoint=ss.personalInfo.fStatus;
+				if(int.Parse(item.Text)==request.personalInfo.id)
+					checkPoint=request.personalInfo.fStatus;
 			}
 			// Only forms in the sending box (3) show live progress from the TaskInfo; every other
 			// status shows the status hint text.
@@ -2664,8 +2664,8 @@ namespace WebFill
 						// Null or empty detail entries are skipped.
 						if(detail==null || detail.detail=="")
 							continue;
-						ListViewItem itemss = new ListViewItem(new string[]{detail.time.ToString("yyyy-MM-dd HH:mm:ss"),detail.detail,detail.taskStatus,detail.taskSize.ToString(),detail.taskCurrentSize.ToString(),detail.taskQuota.ToString(),detail.taskCurCount.ToString(),detail.taskV.ToString()});
-						detailList.Items.Add(itemss);
+						ListViewItem detailItem = new ListViewItem(new string[]{detail.time.ToString("yyyy-MM-dd HH:mm:ss"),detail.detail,detail.taskStatus,detail.taskSize.ToString(),detail.taskCurrentSize.ToString(),detail.taskPercent.ToString(),detail.taskCurCount.ToString(),detail.taskSpeed.ToString()});
+						detailList.Items.Add(detailItem);
 					}
 				}
 				switch(ts.Status)
@@ -2883,7 +2883,6 @@ namespace WebFill
 					//在表中显示名字
 					ListViewItem viewItem = new ListViewItem(new string[5]{request.personalInfo.id.ToString(),request.personalInfo.fPassportNumber,request.personalInfo.fSurname+"."+request.personalInfo.fGivenName,request.personalDetail.fEmployer,date});
 					byte index =((byte)status);
-					index =(byte)index;
 					viewItem.ForeColor =color[index];
 					taskList.Items.Add(viewItem);
 				}
@@ -2983,15 +2982,15 @@ namespace WebFill
 
 				// The cast assumes the proxy credentials are a NetworkCredential, as set in
 				// getDefaultInfo and GetTaskFromNode.
-				NetworkCredential credcret = (NetworkCredential)task.Proxy.Credentials;
-				if(credcret!=null)
+				NetworkCredential credential = (NetworkCredential)task.Proxy.Credentials;
+				if(credential!=null)
 				{
 					xmlNode = doc.CreateElement("useName");
-					xmlNode.InnerText = credcret.UserName;
+					xmlNode.InnerText = credential.UserName;
 					element.AppendChild(xmlNode);
 
 					xmlNode = doc.CreateElement("password");
-					xmlNode.InnerText = credcret.Password;
+					xmlNode.InnerText = credential.Password;
 					element.AppendChild(xmlNode);
 				}
 			}
@@ -3424,17 +3423,17 @@ namespace WebFill
 			string sPath =System.IO.Directory.GetCurrentDirectory();
 			// The backup name is built from today's year, month and day without zero padding, and
 			// an existing backup for the same day is overwritten.
-			string dicTxt="task"+System.DateTime.Today.Year+"_"+System.DateTime.Today.Month+"_"+System.DateTime.Today.Day;
-			string dicTxt1=sPath+@"\local\"+dicTxt+".bak";
+			string backupName="task"+System.DateTime.Today.Year+"_"+System.DateTime.Today.Month+"_"+System.DateTime.Today.Day;
+			string backupPath=sPath+@"\local\"+backupName+".bak";
 			sPath+=@"\local\task.list";
 			if(!File.Exists(sPath))
 				MessageBox.Show("文件不存在!",sPath);
 			else
 			{
-				System.IO.FileInfo fl=new System.IO.FileInfo(sPath);
+				System.IO.FileInfo taskFile=new System.IO.FileInfo(sPath);
 				// The backup is copied before the file is rewritten, so the original content is
 				// kept if truncation goes wrong.
-				System.IO.FileInfo f2=fl.CopyTo(dicTxt1,true);
+				taskFile.CopyTo(backupPath,true);
 				
 				//打开文档
 				System.IO.StreamReader SReader;
@@ -3466,8 +3465,7 @@ namespace WebFill
 					}
 					catch
 					{
-						System.Windows.Forms.DialogResult rs;
-						rs=MessageBox.Show("文件不能改!");
+						MessageBox.Show("文件不能改!");
 					}
 
 				}else
@@ -3486,8 +3484,7 @@ namespace WebFill
 					}
 					catch
 					{
-						System.Windows.Forms.DialogResult rs;
-						rs=MessageBox.Show("文件不能改!");
+						MessageBox.Show("文件不能改!");
 					}
 
 				}

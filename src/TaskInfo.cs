@@ -534,7 +534,6 @@ namespace WebFill
                 reader = new BinaryReader(responseStream);
                 this.AddDetail("创建文件 " +targetFilePathName+"来保存返回数据");
                 stream = new FileStream(targetFilePathName, FileMode.Create);
-                byte tmp = 0;
                 int n = 0;
                 this.currentSize=0;
 
@@ -552,8 +551,7 @@ namespace WebFill
                          this.refreshTaskStatusDelegate(taskID);
                          System.Threading.Thread.Sleep(100);
                      }
-                     tmp = reader.ReadByte();
-                     stream.WriteByte(tmp);
+                     stream.WriteByte(reader.ReadByte());
                  }
          
                 this.AddDetail("数据已经成功保存到本地文件 " + targetFilePathName);
@@ -605,19 +603,18 @@ namespace WebFill
         {
             if (details == null)
                 return;
-            float quota = 0; 
+            float percent = 0; 
             // Percentage done, e.g. 512 of 2048 bytes gives 25. Stays 0 while the size is unknown.
             if ( this.Size > 0 )
-                quota = 100 * ( (float)this.CurrentSize/(float)this.Size );
+                percent = 100 * ( (float)this.CurrentSize/this.Size );
             TimeSpan timeSpan = System.DateTime.Now.Subtract(StartTime);
             // Average speed since StartTime in KB/s, e.g. 10240 bytes over 5 s gives 2.
-            double dbv = (double)this.CurrentSize/(double)timeSpan.TotalSeconds;
-            float v = (float)dbv/(float)1024;
+            float speed = (float)(this.CurrentSize/timeSpan.TotalSeconds)/1024;
             DetailInfo info = 
                 new DetailInfo
                 (  System.DateTime.Now, details, 
                 this.status.ToString(),
-                this.Size, this.currentSize, quota, this.CurRepeateCount,v);
+                this.Size, this.currentSize, percent, this.CurRepeateCount,speed);
 
             infoList.Add(info);
             // Details are pushed to the UI only for the selected task. Others are kept in infoList
@@ -642,23 +639,23 @@ namespace WebFill
 
         public long taskSize = 0;
         public long taskCurrentSize = 0;
-        public float taskQuota = 0;
+        public float taskPercent = 0;
         public int taskCurCount = 0;
-        public float taskV = 0;
+        public float taskSpeed = 0;
         public string taskStatus = null;
         public DetailInfo
             (DateTime time, string detail, 
             string taskStatus,
             long taskSize, long taskCurrentSize, 
-            float taskQuota, int taskCurCount, float taskV)
+            float taskPercent, int taskCurCount, float taskSpeed)
         {
             this.time = time;
             this.detail = detail;
             this.taskSize = taskSize;
             this.taskCurrentSize = taskCurrentSize;
-            this.taskQuota = taskQuota;
+            this.taskPercent = taskPercent;
             this.taskCurCount = taskCurCount;
-            this.taskV = taskV;
+            this.taskSpeed = taskSpeed;
             this.taskStatus = taskStatus;
         }
     }

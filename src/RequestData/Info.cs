@@ -284,8 +284,7 @@ namespace WebFill.RequestData
 							fdst=(FieldInfo)t;
 							if(f.Name.Equals(fdst.Name))
 							{
-								object tmp=f.GetValue(this);
-								fdst.SetValue(ret,tmp);
+								fdst.SetValue(ret,f.GetValue(this));
 								break;
 							}
 						}// is a field
@@ -583,10 +582,9 @@ namespace WebFill.RequestData
 				// type fails with an exception and the method returns false.
 				bFormat.Binder=new RequestInfoBinder();
 				object rt=bFormat.Deserialize(s);
-				RequestInfo test=new RequestInfo();
 				// A file whose type has fewer fields than the current RequestInfo leaves request
 				// unchanged, yet the method still returns true.
-				if(rt.GetType().GetFields().Length>=test.GetType().GetFields().Length)
+				if(rt.GetType().GetFields().Length>=typeof(RequestInfo).GetFields().Length)
 				{
 					request=(RequestInfo)rt; 
 				}// only the current version's file is taken
